@@ -1,0 +1,9 @@
+namespace Algorithm.Logic
+{
+    public enum ERROR
+    {
+        NONE ,
+        NO_ROUND,
+        RESULTS_FOUND
+    }
+}
