@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Algorithm.Structures;
-using Common.Logic;
+using CommonLogic;
 
 namespace Algorithm.Algorithms
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Algorithm.Structures;
-using Common.Logic;
+using CommonLogic;
 
 namespace Algorithm.Algorithms
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Algorithm.Structures;
-using Common.Logic;
+using CommonLogic;
 
 namespace Algorithm.Algorithms
 {

@@ -43,7 +43,7 @@ namespace Algorithm.Logic
 
             if (!withStartNr) return res;
 
-            return CompareByCrit(p1, p2, CRIT.START_NR);
+            return CompareByCrit(p1, p2, CRIT.STARTNR);
         }
 
         COMPARE_RESULT CompareByCrit(TourPlayer p1, TourPlayer p2, CRIT crit)
@@ -54,11 +54,11 @@ namespace Algorithm.Logic
                     if (p1.Big > p2.Big) return COMPARE_RESULT.GREATER; 
                     else if (p1.Big < p2.Big) return COMPARE_RESULT.LESS; 
                     else return COMPARE_RESULT.EQUAL;
-                case CRIT.NROZNICAMP:
+                case CRIT.ROZNICA:
                     if (p1.Difference > p2.Difference) return COMPARE_RESULT.GREATER; 
                     else if (p1.Difference < p2.Difference) return COMPARE_RESULT.LESS; 
                     else return COMPARE_RESULT.EQUAL;
-                case CRIT.SCALPS:
+                case CRIT.SKALPY:
                     if (p1.Scalps > p2.Scalps) return COMPARE_RESULT.GREATER; 
                     else if (p1.Scalps < p2.Scalps) return COMPARE_RESULT.LESS; 
                     else return COMPARE_RESULT.EQUAL;
@@ -66,11 +66,11 @@ namespace Algorithm.Logic
                     if (p1.Rank > p2.Rank) return COMPARE_RESULT.GREATER; 
                     else if (p1.Rank < p2.Rank) return COMPARE_RESULT.LESS; 
                     else return COMPARE_RESULT.EQUAL;
-                case CRIT.SMALL:
+                case CRIT.SCORE:
                     if (p1.Small > p2.Small) return COMPARE_RESULT.GREATER; 
                     else if (p1.Small < p2.Small) return COMPARE_RESULT.LESS; 
                     else return COMPARE_RESULT.EQUAL;
-                case CRIT.START_NR:
+                case CRIT.STARTNR:
                     if (p1.StartNr < p2.StartNr) return COMPARE_RESULT.GREATER;
                     else if (p1.StartNr > p2.StartNr) return COMPARE_RESULT.LESS;
                     return COMPARE_RESULT.EQUAL;
@@ -163,7 +163,7 @@ ROWS 1", _tourId, tp.PlayerReference);
                 con.Close();
             }
 
-            CommonDbLogic.GetCritColumns(_tourId, ref crit1, ref crit2);
+            CommonDbLogic.GetCritColumns(_tourId, out crit1, out crit2);
 
             rangeQuery = "SELECT NLP FROM ROUND WHERE LROUNDREF=" + roundRef;
             using (OdbcConnection con = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
@@ -180,7 +180,7 @@ ROWS 1", _tourId, tp.PlayerReference);
                 con.Close();
             }
 
-            players = LoadPlayers(true, false, roundNo == 1, CRIT.BIG, crit1, crit2, CRIT.START_NR);
+            players = LoadPlayers(true, false, roundNo == 1, CRIT.BIG, crit1, crit2, CRIT.STARTNR);
             using (OdbcConnection con = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
             {
                 con.Open();

@@ -5,7 +5,6 @@ using System.Text;
 
 using System.Data.SqlClient;
 using System.Data.Odbc;
-using CommonLogic.Properties;
 using CommonLogic;
 
 namespace Wspomagacz2.Logic.HhExport

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Text;
 using System.Data.Odbc;
-using CommonLogic.Properties;
 using CommonLogic;
 
 namespace Wspomagacz2.Logic.Rank

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Text;
 using System.Data.Odbc;
-using CommonLogic.Properties;
 using CommonLogic;
 
 namespace Wspomagacz2.Logic.Rank

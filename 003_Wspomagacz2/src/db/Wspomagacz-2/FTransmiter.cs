@@ -594,11 +594,11 @@ namespace Wspomagacz2
             if (!tour.LoadTour(out players, out round, out size, out error))
             {
                 string message = "Wystąpił błąd.";
-                if (error == ERROR.ALL_PLAYERS_BYES_IN_ROUND)
+                if (error == ERROR.NO_ROUND)
                 {
                     message = "Proszę dodać i rozstawić wstępnie nową rundę.";
                 }
-                if (error == ERROR.PLAYERS_WITH_BESTPOINTS_IN_ROUND)
+                if (error == ERROR.RESULTS_FOUND)
                 {
                     message = "W najnowszej rundzie już wprowadzono wyniki.";
                 }

@@ -379,7 +379,7 @@ namespace Wspomagacz2.AlignmentHelp
 		public static int FindStartPlace(int tourId, decimal rank, int reference)
 		{
 			Tour tour = new Tour(tourId);
-            List<TourPlayer> players = tour.LoadPlayers(false, true, false, CRIT.CRIT_SMALL_POINTS, CRIT.CRIT_SCALPS, CRIT.CRIT_DIFERENCE_SMALL, CRIT.CRIT_DIFERENCE_SMALL);
+            List<TourPlayer> players = tour.LoadPlayers(false, true, false, CRIT.SCORE, CRIT.SKALPY, CRIT.ROZNICA, CRIT.ROZNICA);
 			int place = 1;
 			foreach (TourPlayer player in players)
 			{
@@ -409,7 +409,7 @@ namespace Wspomagacz2.AlignmentHelp
 		    CRIT aCrit, bCrit;
             CommonDbLogic.GetCritColumns(tourId, out aCrit, out bCrit);
 
-            List<TourPlayer> players = tour.LoadPlayers(false, true, false, CRIT.CRIT_BIG_POINTS, aCrit, bCrit, CRIT.CRIT_RANK);
+            List<TourPlayer> players = tour.LoadPlayers(false, true, false, CRIT.BIG, aCrit, bCrit, CRIT.RANK);
 
 			int idx = 1;
 
