@@ -12,5 +12,6 @@ if [ -n "$need" ]; then
 fi
 dotnet build -c Release Wspomagacz2.slnx
 stubs/scrabble-db/start.sh
+stubs/garrivik/start.sh
 mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
   tests/Wspomagacz2.Tests/bin/Release/net48/Wspomagacz2.Tests.dll -xml tests/results.xml

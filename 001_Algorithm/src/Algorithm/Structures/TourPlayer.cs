@@ -44,7 +44,7 @@ namespace Algorithm.Structures
 
         public static string TourPlayersQuery(int tourId, bool activeOnly, bool onlyPlayed, CRIT crit1, CRIT crit2, CRIT crit3, CRIT crit4)
         {
-            string sel = string.Format("select * from tour_player where ltournamentref={0} {1} {2} order by {3},{4},{5},{6}", tourId,
+            string sel = string.Format("select * from tour_player tp where ltournamentref={0} {1} {2} order by {3},{4},{5},{6}", tourId,
                 activeOnly ? "and baktywny=1" : "",
                 onlyPlayed ? "AND NGRY > 0" : "",
                 ConvertToColumn.ConvertCrit(crit1),

@@ -54,12 +54,12 @@ namespace Wspomagacz2.Logic.Results
 				if (resultsAll == 0) {
 					using (OdbcCommand cmdAll = new OdbcCommand(queryAll, cn))
 					{
-						resultsAll = (int) cmdAll.ExecuteScalar();
+						resultsAll = Convert.ToInt32(cmdAll.ExecuteScalar());
 					}
 				}
 				using (OdbcCommand cmd = new OdbcCommand(query, cn))
 				{
-					resultsNoV = (int) cmd.ExecuteScalar();
+					resultsNoV = Convert.ToInt32(cmd.ExecuteScalar());
 				}
 			} 
 			resultsNo = resultsNoV;

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Security.Cryptography;
+using System.Threading;
 using Wspomagacz2.GarrivikService;
 using Wspomagacz2.State;
 
@@ -13,7 +14,7 @@ namespace Wspomagacz2.ServiceClient
             GarrivikServiceSoapClient client = new GarrivikServiceSoapClient();
             try
             {
-                string result = client.UploadFile(Md5Hash(password), tourId, round, ConvertToGarrivik.ConvertFileType(type), content);
+                string result = WithoutUiContext(() => client.UploadFile(Md5Hash(password), tourId, round, ConvertToGarrivik.ConvertFileType(type), content));
                 client.Close();
                 return ValidateResponse(result, ref error);
             }
@@ -30,7 +31,7 @@ namespace Wspomagacz2.ServiceClient
             GarrivikServiceSoapClient client = new GarrivikServiceSoapClient();
             try
             {
-                string result = client.GetTourInfo(Md5Hash(password), tourId);
+                string result = WithoutUiContext(() => client.GetTourInfo(Md5Hash(password), tourId));
                 client.Close();
 
                 if (!ValidateResponse(result, ref info))
@@ -54,7 +55,7 @@ namespace Wspomagacz2.ServiceClient
             GarrivikServiceSoapClient client = new GarrivikServiceSoapClient();
             try
             {
-                string result = client.GetComment(Md5Hash(password), tourId, round);
+                string result = WithoutUiContext(() => client.GetComment(Md5Hash(password), tourId, round));
                 client.Close();
 
                 if (!ValidateResponse(result, ref error))
@@ -76,7 +77,7 @@ namespace Wspomagacz2.ServiceClient
             GarrivikServiceSoapClient client = new GarrivikServiceSoapClient();
             try
             {
-                string result = client.SetComment(Md5Hash(password), tourId, round, comment);
+                string result = WithoutUiContext(() => client.SetComment(Md5Hash(password), tourId, round, comment));
                 client.Close();
                 return ValidateResponse(result, ref error);
             }
@@ -93,7 +94,7 @@ namespace Wspomagacz2.ServiceClient
             GarrivikServiceSoapClient client = new GarrivikServiceSoapClient();
             try
             {
-                string result = client.AddComment(Md5Hash(password), tourId, round, comment, addDate, atEnd);
+                string result = WithoutUiContext(() => client.AddComment(Md5Hash(password), tourId, round, comment, addDate, atEnd));
                 client.Close();
                 return ValidateResponse(result, ref error);
             }
@@ -110,7 +111,7 @@ namespace Wspomagacz2.ServiceClient
             GarrivikServiceSoapClient client = new GarrivikServiceSoapClient();
             try
             {
-                string result = client.AddPhoto(Md5Hash(password), tourId, round, base64Photo, height, width, subtitle);
+                string result = WithoutUiContext(() => client.AddPhoto(Md5Hash(password), tourId, round, base64Photo, width, height, subtitle));
                 client.Close();
                 return ValidateResponse(result, ref error);
             }
@@ -119,6 +120,22 @@ namespace Wspomagacz2.ServiceClient
                 client.Abort();
                 error = "Błąd połączenia z serwerem: " + ex;
                 return false;
+            }
+        }
+
+        private static string WithoutUiContext(Func<string> call)
+        {
+            // Mono's HttpWebRequest posts its continuations to the caller's SynchronizationContext,
+            // which a blocking call from the UI thread never lets run: call without it.
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
 
