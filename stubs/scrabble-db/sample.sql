@@ -1,11 +1,12 @@
--- Sample data for the ScrabbleManager database stand-in: five small tournaments, consistent by hand.
+-- Sample data for the ScrabbleManager database stand-in: six small tournaments, consistent by hand.
 -- Player 0 / tour player 0 is ScrabbleManager's BYE, the opponent of a player who pauses.
 INSERT INTO TOURNAMENT VALUES
 (1,'Mistrzostwa Wrocławia','Wrocław',45969,1,4,3),
 (2,'Otwarte Mistrzostwa Poznania','Poznań',46186,1,4,3),
 (3,'Puchar Jesieni','Kraków',46347,1,4,3),
 (4,'Turniej Mikołajkowy','Toruń',46361,1,3,4),
-(5,'Grand Prix Gdańska','Gdańsk',46368,1,3,4);
+(5,'Grand Prix Gdańska','Gdańsk',46368,1,3,4),
+(6,'Turniej Noworoczny','Bydgoszcz',46389,1,3,4);
 INSERT INTO PLAYER VALUES
 (0,'BYE','','',100,0,0,100),
 (1,'Anna','Kowalska','Warszawa',118.7143,28,3324,117.47),
@@ -69,7 +70,10 @@ INSERT INTO TOUR_PLAYER VALUES
 (40,5,6,4,117.00,0.5,300,300,0,0,1,0.0,0),
 (41,5,14,5,100.00,0.0,0,0,0,0,1,0.0,0),
 (42,5,15,6,100.00,0.0,0,0,0,0,1,0.0,0),
-(43,5,16,7,100.00,0.0,0,0,0,0,1,0.0,0);
+(43,5,16,7,100.00,0.0,0,0,0,0,1,0.0,0),
+(44,6,1,1,145.00,0.0,0,0,0,0,1,0.0,0),
+(45,6,2,2,138.00,0.0,0,0,0,0,1,0.0,0),
+(46,6,13,3,103.00,0.0,0,0,0,0,1,0.0,0);
 INSERT INTO ROUND VALUES
 (1,1,1,3,0),
 (2,1,2,3,0),

@@ -13,7 +13,7 @@ namespace Wspomagacz2.Tests
 
             var tours = DbLogic.GetTours();
 
-            Assert.Equal(new[] { "Grand Prix Gdańska", "Turniej Mikołajkowy", "Puchar Jesieni", "Otwarte Mistrzostwa Poznania", "Mistrzostwa Wrocławia" },
+            Assert.Equal(new[] { "Turniej Noworoczny", "Grand Prix Gdańska", "Turniej Mikołajkowy", "Puchar Jesieni", "Otwarte Mistrzostwa Poznania", "Mistrzostwa Wrocławia" },
                 tours.Values.ToArray());
             Assert.Equal("Turniej Mikołajkowy", DbLogic.GetTourNameAndRound(SampleDatabase.T1, out int round));
             Assert.Equal(3, round);

@@ -120,8 +120,7 @@ namespace Algorithm.Logic
 @"select LPLAYERREF from tour_player 
 inner join tournament on tour_player.LTOURNAMENTREF = tournament.LTOURNAMENTREF
 WHERE BRANKINGOWY=1 AND tournament.LTOURNAMENTREF <> {0}
-AND LPLAYERREF = {1}
-ROWS 1", _tourId, tp.PlayerReference);
+AND LPLAYERREF = {1}", _tourId, tp.PlayerReference);
 
                 using (OdbcCommand com = new OdbcCommand(info, con))
                 {

@@ -591,7 +591,7 @@ namespace Wspomagacz2
             int round;
             ERROR error;
             
-            if (!tour.LoadTour(out players, out round, out size, out error))
+            if (!tour.LoadTour(out players, out size, out round, out error))
             {
                 string message = "Wystąpił błąd.";
                 if (error == ERROR.NO_ROUND)

@@ -1,0 +1,150 @@
+using System.Collections.Generic;
+using System.Linq;
+using Algorithm.Algorithms;
+using Algorithm.Logic;
+using Algorithm.Structures;
+using Wspomagacz2.Logic;
+using Wspomagacz2.Logic.Results;
+using Xunit;
+
+namespace Wspomagacz2.Tests
+{
+    public class SeedingTests
+    {
+        [Fact]
+        public void SwissReseedsTheNewestRoundWithoutRematchesAndShowsTheSavedDraw()
+        {
+            SampleDatabase.Reload();
+            var tour = new Tour(SampleDatabase.T1);
+
+            Assert.True(tour.LoadTour(out List<TourPlayer> players, out int roundRef, out int roundNo, out ERROR error));
+            List<Game> seed = new Swiss(players).Seed(roundNo == 1);
+            tour.SaveSeed(seed, roundRef);
+
+            var saved = Games(roundRef);
+            Assert.Equal(seed.Select(g => (g.Table, g.Player1.Reference, g.Player2?.Reference ?? 0)), saved.Select(g => (g.Table, g.Player1, g.Player2)));
+            Assert.Single(saved, g => g.Player2 == 0);
+            var earlier = Games(32).Concat(Games(33)).Select(g => Pair(g.Player1, g.Player2)).ToList();
+            Assert.DoesNotContain(saved, g => earlier.Contains(Pair(g.Player1, g.Player2)));
+            string draw = ResultsExporter.GetDraw(SampleDatabase.T1, DbLogic.GetCurrentRound(SampleDatabase.T1));
+            Assert.Equal(saved.Count + 1, draw.Split('\n').Count(l => l.Trim().Length > 0));
+        }
+
+        [Fact]
+        public void SwissStepsBackWhenTheLastPlayersHaveMetAndGivesUpWhenAllHaveMet()
+        {
+            var four = new Scenario((0, 1, 100), (0, 0, 0), (0, 1, 100), (0, 1, 100)).Round((3, 4)).Load(out int round);
+            Assert.Equal("1-3 4-2", Draw(new Swiss(four).Seed(round == 1)));
+
+            var two = new Scenario((1, 1, 100), (0, 1, 100)).Round((1, 2)).Load(out round);
+            Assert.Null(new Swiss(two).Seed(round == 1));
+        }
+
+        [Fact]
+        public void ByeGoesToTheLowestPlacedWithoutAByeAndToADebutOnlyWhenAllAreDebuts()
+        {
+            SampleDatabase.Reload();
+            new Tour(SampleDatabase.T1).LoadTour(out List<TourPlayer> later, out int roundRef, out int roundNo, out ERROR error);
+            Assert.Equal("Nowak", Surname(ByePlayer(new Swiss(later).Seed(roundNo == 1))));
+
+            new Tour(SampleDatabase.T3).LoadTour(out List<TourPlayer> first, out roundRef, out roundNo, out error);
+            Assert.Equal("Lewandowska", Surname(ByePlayer(new Swiss(first).Seed(roundNo == 1))));
+
+            var debuts = new Scenario((0, 0, 0), (0, 0, 0), (0, 0, 0)).Load(out roundNo);
+            Assert.Equal(3, Scenario.Nr(ByePlayer(new Swiss(debuts).Seed(roundNo == 1))));
+        }
+
+        [Fact]
+        public void HalfPairsTheTopHalfOfAScoreGroupWithItsBottomHalf()
+        {
+            var players = new Scenario((1, 1, 100), (1, 1, 100), (1, 1, 100), (1, 1, 100), (0, 1, 100), (0, 1, 100)).Load(out int round);
+
+            Assert.Equal("1-3 4-2 5-6", Draw(new Half(players).Seed(round == 1)));
+        }
+
+        [Fact]
+        public void DubovPairsTheLowestAverageOpponentRankWithTheHighestRank()
+        {
+            var players = new Scenario((1, 2, 200), (1, 2, 300), (1, 2, 260), (1, 2, 220)).Load(out int round);
+
+            Assert.Equal("1-2 3-4", Draw(new Dubov(players).Seed(round == 1)));
+        }
+
+        [Fact]
+        public void DanishPairsNeighboursEvenIfTheyHaveMet()
+        {
+            var players = new Scenario((1, 1, 100), (1, 1, 100), (0, 1, 100), (0, 1, 100)).Round((1, 2), (3, 4)).Load(out int round);
+
+            Assert.Equal("2-1 4-3", Draw(new Danish(players).Seed(round == 1)));
+        }
+
+        [Fact]
+        public void WhoStartedLessStarts()
+        {
+            var players = new Scenario((1, 1, 100), (0, 1, 100), (1, 1, 100), (0, 1, 100)).Round((1, 3), (4, 2)).Load(out int round);
+
+            Assert.Equal("2-1 3-4", Draw(new Swiss(players).Seed(round == 1)));
+        }
+
+        [Fact]
+        public void LoadTourTakesBackTheByePointsOfThePreSeededRound()
+        {
+            SampleDatabase.Reload();
+
+            new Tour(SampleDatabase.T1).LoadTour(out List<TourPlayer> players, out int roundRef, out int roundNo, out ERROR error);
+
+            TourPlayer bye = players.Single(p => p.Reference == 35);
+            Assert.Equal((1.0m, 731, -139), (bye.Big, bye.Small, bye.Difference));
+            Assert.Equal((34, 3), (roundRef, roundNo));
+        }
+
+        [Fact]
+        public void LoadTourRefusesATournamentWithoutRoundsAndARoundWithResults()
+        {
+            SampleDatabase.Reload();
+
+            Assert.False(new Tour(6).LoadTour(out List<TourPlayer> players, out int roundRef, out int roundNo, out ERROR error));
+            Assert.Equal(ERROR.NO_ROUND, error);
+            Assert.False(new Tour(SampleDatabase.T2).LoadTour(out players, out roundRef, out roundNo, out error));
+            Assert.Equal(ERROR.RESULTS_FOUND, error);
+        }
+
+        static string Draw(List<Game> games)
+        {
+            return string.Join(" ", games.OrderBy(g => g.Table).Select(g => Scenario.Nr(g.Player1) + "-" + (g.Player2 == null ? 0 : Scenario.Nr(g.Player2))));
+        }
+
+        static TourPlayer ByePlayer(List<Game> games)
+        {
+            return games.Single(g => g.Player2 == null).Player1;
+        }
+
+        static string Surname(TourPlayer player)
+        {
+            return (string)SampleDatabase.Scalar("select SNAZWISKO from PLAYER where LPLAYERREF=" + player.PlayerReference);
+        }
+
+        static (int, int) Pair(int a, int b)
+        {
+            return a < b ? (a, b) : (b, a);
+        }
+
+        static List<(int Table, int Player1, int Player2)> Games(int roundRef)
+        {
+            var games = new List<(int, int, int)>();
+            using (var c = new System.Data.Odbc.OdbcConnection(CommonLogic.ConfigurationReaderWriter.GetConnectionString()))
+            {
+                c.Open();
+                using (var cmd = new System.Data.Odbc.OdbcCommand("select NTABLENR, LTOURPLAYERREF1, LTOURPLAYERREF2 from GAME where LROUNDREF=" + roundRef + " order by NTABLENR", c))
+                using (var r = cmd.ExecuteReader())
+                {
+                    while (r.Read())
+                    {
+                        games.Add(((int)r[0], (int)r[1], (int)r[2]));
+                    }
+                }
+            }
+            return games;
+        }
+    }
+}
