@@ -18,7 +18,7 @@ namespace Wspomagacz2.RankHelp
             string sql = RankPlayer.GetPlayersNoQuery(rankDay);
             using (OdbcCommand cmd = new OdbcCommand(sql, cn))
             {
-                return ((int?)cmd.ExecuteScalar()) ?? 0;
+                return Convert.ToInt32(cmd.ExecuteScalar());
             }
         }
 
@@ -27,7 +27,7 @@ namespace Wspomagacz2.RankHelp
             string sql = RankPlayer.GetTmpPlayersNoQuery();
             using (OdbcCommand cmd = new OdbcCommand(sql, cn))
             {
-                return ((int?)cmd.ExecuteScalar()) ?? 0;
+                return Convert.ToInt32(cmd.ExecuteScalar());
             }
         }
 

@@ -59,7 +59,7 @@ namespace Wspomagacz2.AlignmentHelp
 						@"select count(*) from GAME WHERE LTOURNAMENTREF={0} and  LROUNDREF={1}", tourId, roundId);
 				using (OdbcCommand command = new OdbcCommand(query, conn))
 				{
-					int gamesCount = (int)command.ExecuteScalar();
+					int gamesCount = Convert.ToInt32(command.ExecuteScalar());
 					if (gamesCount == 0)
 					{
 						return false;
@@ -72,7 +72,7 @@ namespace Wspomagacz2.AlignmentHelp
 						@"select count(*) from GAME WHERE NSCOREPLAYER1=0 AND NSCOREPLAYER2=0 AND LTOURNAMENTREF={0} and  LROUNDREF={1}", tourId, roundId);
 				using (OdbcCommand command = new OdbcCommand(query, conn))
 				{
-					int gamesCount = (int)command.ExecuteScalar();
+					int gamesCount = Convert.ToInt32(command.ExecuteScalar());
 					if (gamesCount > 0)
 					{
 						return false;
@@ -276,7 +276,7 @@ namespace Wspomagacz2.AlignmentHelp
 					}
 					else
 					{
-						playersCount = (int) result;
+						playersCount = Convert.ToInt32(result);
 					}
 				}
 				conn.Close();
@@ -307,7 +307,7 @@ namespace Wspomagacz2.AlignmentHelp
 					}
 					else
 					{
-						players100Count = (int) result;
+						players100Count = Convert.ToInt32(result);
 					}
 				}
 				conn.Close();
@@ -326,7 +326,7 @@ namespace Wspomagacz2.AlignmentHelp
 			using (OdbcConnection conn = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
 			{
 				conn.Open();
-				string query = "SELECT MAX(NLP) AS MAXR FROM ROUND R INNER JOIN GAME G ON R.LROUNDREF=G.LROUNDREF WHERE LTOURNAMENTREF=" +
+				string query = "SELECT MAX(NLP) AS MAXR FROM ROUND R INNER JOIN GAME G ON R.LROUNDREF=G.LROUNDREF WHERE R.LTOURNAMENTREF=" +
 							   tourId;
 				using (OdbcCommand command = new OdbcCommand(query, conn))
 				{
