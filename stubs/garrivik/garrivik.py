@@ -70,8 +70,6 @@ def perform(op, args):
                        for r in range(1, rounds + 1) for t in FILE_TYPES)
     path = folder(args)
     if op == "UploadFile":
-        if args.get("fileType") not in FILE_TYPES:
-            return "ZLY_TYP"
         write(os.path.join(path, args["fileType"] + ".txt"), args.get("fileContent", ""))
     elif op == "GetComment":
         return read(os.path.join(path, "comment.txt"))

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Odbc;
-using CommonLogic;
 using Wspomagacz2.Logic.Rank;
 using Wspomagacz2.RankHelp;
 using Wspomagacz2.Worker;
@@ -83,7 +82,7 @@ namespace Wspomagacz2.Tests
             RankPlayer player = AnyRankPlayer();
             player.Games = 190;
             player.Scalps = 0;
-            WithTourPlayer(14, 1500, reader => player.AddScalps(reader));
+            WithTourPlayer(14, reader => player.AddScalps(reader));
             Assert.True(player.Finished);
             Assert.Equal(190, player.Games);
 
@@ -91,9 +90,9 @@ namespace Wspomagacz2.Tests
             player = AnyRankPlayer();
             player.Games = 30;
             player.Scalps = 0;
-            WithTourPlayer(14, 1500, reader => player.AddTmpScalps(reader, together, 1, 2));
+            WithTourPlayer(14, reader => player.AddTmpScalps(reader, together, 1, 2));
             Assert.Equal(44, player.Games);
-            WithTourPlayer(14, 1500, reader => player.AddTmpScalps(reader, together, 1, 3));
+            WithTourPlayer(14, reader => player.AddTmpScalps(reader, together, 1, 3));
             Assert.True(player.Finished);
             Assert.Equal(44, player.Games);
         }
@@ -115,27 +114,13 @@ namespace Wspomagacz2.Tests
         static RankPlayer AnyRankPlayer()
         {
             RankPlayer player = null;
-            WithReader(RankPlayer.GetCorrectionRankQuery().Replace("NPARTIE > 0", "LPLAYERREF = 1"), reader => player = new RankPlayer(reader));
+            SampleDatabase.Read(RankPlayer.GetCorrectionRankQuery().Replace("NPARTIE > 0", "LPLAYERREF = 1"), reader => player = new RankPlayer(reader));
             return player;
         }
 
-        static void WithTourPlayer(int games, int scalps, Action<OdbcDataReader> use)
+        static void WithTourPlayer(int games, Action<OdbcDataReader> use)
         {
-            WithReader(string.Format("select NGRY, NSKALPY from TOUR_PLAYER where NGRY = {0} and NSKALPY > 0 limit 1", games), use);
-        }
-
-        static void WithReader(string sql, Action<OdbcDataReader> use)
-        {
-            using (var c = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
-            {
-                c.Open();
-                using (var cmd = new OdbcCommand(sql, c))
-                using (OdbcDataReader reader = cmd.ExecuteReader())
-                {
-                    reader.Read();
-                    use(reader);
-                }
-            }
+            SampleDatabase.Read(string.Format("select NGRY, NSKALPY from TOUR_PLAYER where NGRY = {0} and NSKALPY > 0 limit 1", games), use);
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data.Odbc;
 using System.IO;
 using CommonLogic;
@@ -15,18 +17,42 @@ namespace Wspomagacz2.Tests
         public static void Reload()
         {
             string folder = Path.Combine(Root(), "stubs", "scrabble-db");
+            var statements = new List<string> { "DROP TABLE IF EXISTS TOURNAMENT, PLAYER, TOUR_PLAYER, ROUND, GAME" };
+            foreach (string file in new[] { "schema.sql", "sample.sql" })
+            {
+                statements.AddRange(Array.FindAll(File.ReadAllText(Path.Combine(folder, file)).Split(';'),
+                    statement => statement.Contains("INSERT") || statement.Contains("CREATE")));
+            }
+            Execute(statements);
+        }
+
+        public static void Execute(IEnumerable<string> statements)
+        {
             using (var c = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
             {
                 c.Open();
-                Execute(c, "DROP TABLE IF EXISTS TOURNAMENT, PLAYER, TOUR_PLAYER, ROUND, GAME");
-                foreach (string file in new[] { "schema.sql", "sample.sql" })
+                foreach (string sql in statements)
                 {
-                    foreach (string statement in File.ReadAllText(Path.Combine(folder, file)).Split(';'))
+                    using (var cmd = new OdbcCommand(sql, c))
                     {
-                        if (statement.Contains("INSERT") || statement.Contains("CREATE"))
-                        {
-                            Execute(c, statement);
-                        }
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+
+        /// <summary>Hands each row of a query to <paramref name="row"/>.</summary>
+        public static void Read(string sql, Action<OdbcDataReader> row)
+        {
+            using (var c = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
+            {
+                c.Open();
+                using (var cmd = new OdbcCommand(sql, c))
+                using (OdbcDataReader reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        row(reader);
                     }
                 }
             }
@@ -41,14 +67,6 @@ namespace Wspomagacz2.Tests
                 {
                     return cmd.ExecuteScalar();
                 }
-            }
-        }
-
-        static void Execute(OdbcConnection c, string sql)
-        {
-            using (var cmd = new OdbcCommand(sql, c))
-            {
-                cmd.ExecuteNonQuery();
             }
         }
 

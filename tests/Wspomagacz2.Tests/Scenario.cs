@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Data.Odbc;
 using Algorithm.Logic;
 using Algorithm.Structures;
 using CommonLogic;
@@ -49,17 +48,7 @@ namespace Wspomagacz2.Tests
         public List<TourPlayer> Load(out int roundNo)
         {
             _sql.Add(string.Format("insert into ROUND values ({0}, 90, {1}, 0, 0)", 900 + _rounds + 1, _rounds + 1));
-            using (var c = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
-            {
-                c.Open();
-                foreach (string sql in _sql)
-                {
-                    using (var cmd = new OdbcCommand(sql, c))
-                    {
-                        cmd.ExecuteNonQuery();
-                    }
-                }
-            }
+            SampleDatabase.Execute(_sql);
             new Tour(TourId).LoadTour(out List<TourPlayer> players, out int roundRef, out roundNo, out ERROR error);
             return players;
         }

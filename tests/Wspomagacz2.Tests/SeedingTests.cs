@@ -132,18 +132,8 @@ namespace Wspomagacz2.Tests
         static List<(int Table, int Player1, int Player2)> Games(int roundRef)
         {
             var games = new List<(int, int, int)>();
-            using (var c = new System.Data.Odbc.OdbcConnection(CommonLogic.ConfigurationReaderWriter.GetConnectionString()))
-            {
-                c.Open();
-                using (var cmd = new System.Data.Odbc.OdbcCommand("select NTABLENR, LTOURPLAYERREF1, LTOURPLAYERREF2 from GAME where LROUNDREF=" + roundRef + " order by NTABLENR", c))
-                using (var r = cmd.ExecuteReader())
-                {
-                    while (r.Read())
-                    {
-                        games.Add(((int)r[0], (int)r[1], (int)r[2]));
-                    }
-                }
-            }
+            SampleDatabase.Read("select NTABLENR, LTOURPLAYERREF1, LTOURPLAYERREF2 from GAME where LROUNDREF=" + roundRef + " order by NTABLENR",
+                r => games.Add(((int)r[0], (int)r[1], (int)r[2])));
             return games;
         }
     }
