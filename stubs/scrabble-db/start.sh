@@ -9,8 +9,9 @@ port=${SCRABBLE_DB_PORT:-3307}
 sock="$data/mysqld.sock"
 
 if [ -f "$data/mysqld.pid" ]; then
-  kill "$(cat "$data/mysqld.pid")" 2>/dev/null || true
-  while [ -e "$sock" ]; do sleep 0.2; done
+  pid=$(cat "$data/mysqld.pid")
+  kill "$pid" 2>/dev/null || true
+  for i in $(seq 1 100); do kill -0 "$pid" 2>/dev/null || break; sleep 0.2; done
 fi
 rm -rf "$data"
 mkdir -p "$data"
