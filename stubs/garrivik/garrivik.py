@@ -111,21 +111,20 @@ class Handler(BaseHTTPRequestHandler):
             return
         answer = ('<?xml version="1.0" encoding="utf-8"?><s:Envelope xmlns:s="http://schemas.xmlsoap.org/soap/envelope/">'
                   '<s:Body><{0}Response xmlns="{1}"><{0}Result xmlns="{2}">{3}</{0}Result></{0}Response></s:Body></s:Envelope>'
-                  ).format(op, ns, child_ns, escape(result)).encode("utf-8")
-        self.send_response(200)
-        self.send_header("Content-Type", "text/xml; charset=utf-8")
-        self.send_header("Content-Length", str(len(answer)))
-        self.end_headers()
-        self.wfile.write(answer)
+                  ).format(op, ns, child_ns, escape(result))
+        self.reply("text/xml", answer)
 
     def do_GET(self):
         tour = self.path.split("id=")[-1]
         lines = ["Garrivik (stand-in), turniej " + tour]
         for root, _, files in sorted(os.walk(os.path.join(data, tour))):
             lines += [os.path.relpath(os.path.join(root, name), data) for name in sorted(files)]
-        answer = "\n".join(lines).encode("utf-8")
+        self.reply("text/plain", "\n".join(lines))
+
+    def reply(self, content_type, text):
+        answer = text.encode("utf-8")
         self.send_response(200)
-        self.send_header("Content-Type", "text/plain; charset=utf-8")
+        self.send_header("Content-Type", content_type + "; charset=utf-8")
         self.send_header("Content-Length", str(len(answer)))
         self.end_headers()
         self.wfile.write(answer)

@@ -6,8 +6,9 @@ here=$(cd "$(dirname "$0")" && pwd)
 data=${1:-/tmp/garrivik}
 port=${GARRIVIK_PORT:-8088}
 if [ -f "$data/server.pid" ]; then
-  kill "$(cat "$data/server.pid")" 2>/dev/null || true
-  sleep 0.5
+  pid=$(cat "$data/server.pid")
+  kill "$pid" 2>/dev/null || true
+  for i in $(seq 1 100); do kill -0 "$pid" 2>/dev/null || break; sleep 0.2; done
 fi
 rm -rf "$data"
 mkdir -p "$data"

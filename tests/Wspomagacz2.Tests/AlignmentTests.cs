@@ -83,7 +83,7 @@ namespace Wspomagacz2.Tests
 
             Assert.False(AlignmentHelper.VerifyAlignment(SampleDatabase.T1));
             Assert.False(AlignmentHelper.VerifyAlignment(6));
-            SampleDatabase.Scalar("update ROUND set BZAKONCZONA=3 where LROUNDREF=34");
+            SampleDatabase.Execute(new[] { "update ROUND set BZAKONCZONA=3 where LROUNDREF=34" });
             Assert.False(AlignmentHelper.VerifyAlignment(SampleDatabase.T1));
         }
 
