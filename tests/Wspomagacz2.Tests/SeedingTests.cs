@@ -52,6 +52,23 @@ namespace Wspomagacz2.Tests
 
             var debuts = new Scenario((0, 0, 0), (0, 0, 0), (0, 0, 0)).Load(out roundNo);
             Assert.Equal(3, Scenario.Nr(ByePlayer(new Swiss(debuts).Seed(roundNo == 1))));
+
+            var allPaused = new Scenario((2, 2, 260), (1.5m, 2, 250), (1, 2, 270), (0, 0, 0), (0, 0, 0))
+                .Round((1, 2), (3, 0)).Round((1, 3), (2, 0)).Round((2, 3), (1, 0)).Load(out roundNo);
+            Assert.Equal(3, Scenario.Nr(ByePlayer(new Swiss(allPaused).Seed(roundNo == 1))));
+        }
+
+        [Fact]
+        public void ByeIsDrawnOnlyAmongTheLowestPlacedWhenHigherPlayersShareAPlace()
+        {
+            SampleDatabase.Reload();
+            SampleDatabase.Execute(new[] { "update TOUR_PLAYER set DAKTRANK=132 where LTOURPLAYERREF in (38, 39)" });
+
+            for (int i = 0; i < 10; i++)
+            {
+                new Tour(SampleDatabase.T3).LoadTour(out List<TourPlayer> players, out int roundRef, out int roundNo, out ERROR error);
+                Assert.Equal("Lewandowska", Surname(ByePlayer(new Swiss(players).Seed(roundNo == 1))));
+            }
         }
 
         [Fact]
@@ -68,6 +85,10 @@ namespace Wspomagacz2.Tests
             var players = new Scenario((1, 2, 200), (1, 2, 300), (1, 2, 260), (1, 2, 220)).Load(out int round);
 
             Assert.Equal("1-2 3-4", Draw(new Dubov(players).Seed(round == 1)));
+
+            var unranked = new Scenario((1, 2, 200), (1, 2, 200), (1, 2, 200), (1, 2, 200)).Load(out round);
+            unranked.GetRange(1, 3).ForEach(p => p.Rank = 0);
+            Assert.Equal("4-1 2-3", Draw(new Dubov(unranked).Seed(round == 1)));
         }
 
         [Fact]
@@ -76,6 +97,16 @@ namespace Wspomagacz2.Tests
             var players = new Scenario((1, 1, 100), (1, 1, 100), (0, 1, 100), (0, 1, 100)).Round((1, 2), (3, 4)).Load(out int round);
 
             Assert.Equal("2-1 4-3", Draw(new Danish(players).Seed(round == 1)));
+        }
+
+        [Fact]
+        public void AByeForTheFirstPlayerLeavesHimOutOfTheGames()
+        {
+            var danish = new Scenario((2, 2, 200), (1, 1, 100), (0.5m, 1, 100)).Round((1, 2), (3, 0)).Round((1, 3)).Load(out int round);
+            Assert.Equal("2-3 1-0", Draw(new Danish(danish).Seed(round == 1)));
+
+            var swiss = new Scenario((2, 2, 200), (1, 1, 100), (0.5m, 1, 100)).Round((1, 2), (3, 0)).Round((1, 3)).Load(out round);
+            Assert.Equal("2-3 1-0", Draw(new Swiss(swiss).Seed(round == 1)));
         }
 
         [Fact]
@@ -96,6 +127,10 @@ namespace Wspomagacz2.Tests
             TourPlayer bye = players.Single(p => p.Reference == 35);
             Assert.Equal((1.0m, 731, -139), (bye.Big, bye.Small, bye.Difference));
             Assert.Equal((34, 3), (roundRef, roundNo));
+
+            SampleDatabase.Execute(new[] { "update TOUR_PLAYER set BAKTYWNY=0 where LTOURPLAYERREF=35" });
+            new Tour(SampleDatabase.T1).LoadTour(out players, out roundRef, out roundNo, out error);
+            Assert.Equal(new[] { 28, 29, 30, 31, 32, 33, 34, 36 }, players.Select(p => p.Reference).OrderBy(r => r));
         }
 
         [Fact]

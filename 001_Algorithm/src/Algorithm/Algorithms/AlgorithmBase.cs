@@ -21,7 +21,7 @@ namespace Algorithm.Algorithms
                 return;
             }
             TourPlayer selected = null;
-            int minPaused = 0;
+            int minPaused = int.MaxValue;
             int maxPlayed = 0;
 
             int countEqual = 1;
@@ -37,7 +37,7 @@ namespace Algorithm.Algorithms
                 int played = player.GamesPlayedOrPaused;
                 if(played > maxPlayed)
                 {
-                    minPaused = 0;
+                    minPaused = int.MaxValue;
                     maxPlayed = played;
                 }
                 if (played == maxPlayed)
@@ -50,11 +50,15 @@ namespace Algorithm.Algorithms
                         minPaused = paused;
                         equalplace = player.Place;
                     }
-                    if (paused == minPaused)
+                    else if (paused == minPaused)
                     {
                         if (selected != null && selected.Place == player.Place)
                         {
                             ++countEqual;
+                        }
+                        else
+                        {
+                            countEqual = 1;
                         }
                         selected = player;
                         equalplace = player.Place;

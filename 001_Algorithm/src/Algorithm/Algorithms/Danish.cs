@@ -16,6 +16,10 @@ namespace Algorithm.Algorithms
             CreateBye(firstRound);
 
             TourPlayer player = First();
+            if (player != null && player.Bye)
+            {
+                player = Next(player);
+            }
             int tbl = 1;
             while (player != null)
             {

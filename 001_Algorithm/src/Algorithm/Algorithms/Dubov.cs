@@ -104,7 +104,7 @@ namespace Algorithm.Algorithms
             
             while (chosen < groupSize)
             {
-                minRank = 0;
+                minRank = -1;
                 TourPlayer player = first;
 
                 for (int i = 0; i < groupSize; i++)

@@ -17,6 +17,8 @@ namespace Algorithm.Algorithms
             CreateBye (firstRound);
 
             TourPlayer player = First();
+            if (player != null && player.Bye)
+                player = Next(player);
             TourPlayer opponent = Next(player);
             int tableNum = 1;
             while (player != null)

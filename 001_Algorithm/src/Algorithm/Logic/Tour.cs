@@ -202,6 +202,8 @@ AND LPLAYERREF = {1}", _tourId, tp.PlayerReference);
                                 if ((int)reader["LTOURPLAYERREF2"] == 0)
                                 {
                                     TourPlayer player = FindPlayer(players, (int)reader["LTOURPLAYERREF1"]);
+                                    if (player == _dummy)
+                                        continue;
                                     player.Big -= BigStepPoints;
                                     player.Small -= LittleStepPoints;
                                     player.Difference -= LittleStepPoints;
