@@ -22,6 +22,9 @@ namespace Wspomagacz2.Tests
             Assert.StartsWith("Lp. Imię            Nazwisko             Miasto               Ranking  Duże pkt Małe pkt Skalpy   Różn. MP", results);
             Assert.Contains("  1 Joanna          Dąbrowska            Warszawa               119.00      3.0     1194      522", results);
             Assert.Contains("   4 Michał         Zieliński            - Marek          Mazur                 400: 400", round1);
+
+            SampleDatabase.Execute(new[] { "delete from TOUR_PLAYER where LTOURPLAYERREF=0" });
+            Assert.Contains("   5 Marek          Mazur                -                                      300:   0", ResultsExporter.GetFinalResults(SampleDatabase.T1, 1));
         }
 
         [Fact]

@@ -60,6 +60,7 @@ namespace Wspomagacz2.Tests
             Assert.StartsWith("KLASYFIKACJA NA ŻYWO:", Stored(3, "KLASYFIKACJA"));
             Assert.Equal(Stored(3, "ROZSTAWIENIE"), ResultsExporter.GetDraw(SampleDatabase.T1, 3));
             Assert.Equal(" (0/4)", state.GetFileState(3, FILE_TYPE.RESULT).GetLiveProgress());
+            Assert.False(state.GetFileState(1, FILE_TYPE.CLASSIFICATION).IsNone());
             Assert.True(File.Exists(FileLogic.GetFullFileName("wyniki/" + DateTime.Today.Year + "/" + TourId, FILE_TYPE.DRAW, 3)));
         }
 

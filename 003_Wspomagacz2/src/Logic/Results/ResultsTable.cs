@@ -21,8 +21,8 @@ namespace Wspomagacz2.Logic.Results
 			TableNo = (int)reader["stol"];
 			Name1 = ((string)reader["imie1"]).Trim();
 			Surname1 = ((string)reader["nazwisko1"]).Trim();
-			Name2 = ((string)reader["imie2"]).Trim();
-			Surname2 = ((string)reader["nazwisko2"]).Trim();
+			Name2 = Convert.ToString(reader["imie2"]).Trim();
+			Surname2 = Convert.ToString(reader["nazwisko2"]).Trim();
 			Score1 = (int)reader["wynik1"];
 			Score2 = (int)reader["wynik2"];
 		}

@@ -17,7 +17,7 @@ namespace Wspomagacz2.State
 
         private void CreateFileState(int round, FILE_TYPE type, bool inDatabase)
         {
-            FILE_STATE initState = FILE_STATE.NONE;
+            FILE_STATE initState = inDatabase ? FILE_STATE.LOCAL : FILE_STATE.NONE;
             _states[type] = new FileState(round, type, initState);
         }
 

@@ -470,6 +470,7 @@ namespace Wspomagacz2
                     width = photo.Width;
                     var ms = new MemoryStream();
                     photo.Save(ms, ImageFormat.Jpeg);
+                    ms.Position = 0;
                     return ms;
                       
                 }
