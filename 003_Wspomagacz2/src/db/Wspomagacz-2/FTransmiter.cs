@@ -194,9 +194,9 @@ namespace Wspomagacz2
         private void btTransmite_Click(object sender, EventArgs e)
         {
             //Walidacja
-            cbProgramOnly.Enabled = false;
             if (CheckTransmission())
             {
+                cbProgramOnly.Enabled = false;
                 ActivateTransmission(true);
                 _worker.RunWorkerAsync();
             }
@@ -395,6 +395,7 @@ namespace Wspomagacz2
 
                 int width = 250;
                 int height = 250;
+                pbPreview.Image?.Dispose();
                 pbPreview.Image = Image.FromStream(ResizePhotoToStream(tbPhoto.Text, ref width, ref height, 0));
                 pbPreview.Width = pbPreview.Image.Width;
                 pbPreview.Height = pbPreview.Image.Height;
@@ -419,6 +420,7 @@ namespace Wspomagacz2
             
             int width = 250;
             int height = 250;
+            pbPreview.Image?.Dispose();
             pbPreview.Image = Image.FromStream(ResizePhotoToStream(tbPhoto.Text, ref width, ref height, _rotation));
             pbPreview.Width = pbPreview.Image.Width;
             pbPreview.Height = pbPreview.Image.Height;
@@ -731,9 +733,11 @@ namespace Wspomagacz2
                     {
                         //nie dopisany
                         oldPlace = AlignmentHelper.FindOldPlace(_tourId, plays, player.Name + " " + player.Surname);
-                        var w = new Alignment(player.Name + " " + player.Surname, plays, oldPlace, playerCount);
-                        w.ShowDialog(this);
-                        oldPlace = w.Place;
+                        using (var w = new Alignment(player.Name + " " + player.Surname, plays, oldPlace, playerCount))
+                        {
+                            w.ShowDialog(this);
+                            oldPlace = w.Place;
+                        }
                     }
                     int startPlace = player.Rank > 100 ? AlignmentHelper.FindStartPlace(_databaseTourId, player.Rank, player.Reference) : AlignmentHelper.FindStartPlaceFor100(playerCount, playerCount100);
                     int place = AlignmentHelper.FindPlace(oldPlace, startPlace, plays, roundNo - plays);
@@ -927,15 +931,18 @@ namespace Wspomagacz2
 
         private void ShowSaveDialog(string fileName, string content)
         {
-            var sfd = new SaveFileDialog();
-            sfd.Filter = "Plik tekstowy|*.txt";
-            sfd.Title = "Wybierz plik";
-            if (sfd.ShowDialog() == DialogResult.OK)
+            using (var sfd = new SaveFileDialog())
             {
-                this.tbLogRank.Text = content;
-                File.WriteAllText(sfd.FileName, content, Encoding.UTF8);
+                sfd.FileName = fileName;
+                sfd.Filter = "Plik tekstowy|*.txt";
+                sfd.Title = "Wybierz plik";
+                if (sfd.ShowDialog() == DialogResult.OK)
+                {
+                    this.tbLogRank.Text = content;
+                    File.WriteAllText(sfd.FileName, content, Encoding.UTF8);
 
-                MessageBox.Show("Plik został zapisany.", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Plik został zapisany.", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
         }
 
