@@ -5,7 +5,7 @@ cd "$(dirname "$0")"
 dotnet build -c Release Wspomagacz2.slnx
 stubs/scrabble-db/start.sh
 stubs/garrivik/start.sh
-cd 003_Wspomagacz2/src/bin/Release/net48
+cd Wspomagacz2/bin/Release/net48
 if [ -z "$DISPLAY" ]; then
   exec xvfb-run -a -s "-screen 0 1280x800x24" mono Wspomagacz2.exe
 fi
