@@ -1,12 +1,36 @@
+#pragma warning disable 1591
+
 namespace Wspomagacz2.GarrivikService {
     using System.Runtime.Serialization;
     using System.ServiceModel;
     
     
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://garrivik.org.pl/", ConfigurationName="GarrivikService.GarrivikServiceSoap")]
+    public interface GarrivikServiceSoap {
+        [System.ServiceModel.OperationContractAttribute(Action="http://garrivik.org.pl/UploadFile", ReplyAction="*")]
+        Wspomagacz2.GarrivikService.UploadFileResponse UploadFile(Wspomagacz2.GarrivikService.UploadFileRequest request);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://garrivik.org.pl/GetTourInfo", ReplyAction="*")]
+        Wspomagacz2.GarrivikService.GetTourInfoResponse GetTourInfo(Wspomagacz2.GarrivikService.GetTourInfoRequest request);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://garrivik.org.pl/AddComment", ReplyAction="*")]
+        Wspomagacz2.GarrivikService.AddCommentResponse AddComment(Wspomagacz2.GarrivikService.AddCommentRequest request);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://garrivik.org.pl/GetComment", ReplyAction="*")]
+        Wspomagacz2.GarrivikService.GetCommentResponse GetComment(Wspomagacz2.GarrivikService.GetCommentRequest request);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://garrivik.org.pl/SetComment", ReplyAction="*")]
+        Wspomagacz2.GarrivikService.SetCommentResponse SetComment(Wspomagacz2.GarrivikService.SetCommentRequest request);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://garrivik.org.pl/AddPhoto", ReplyAction="*")]
+        Wspomagacz2.GarrivikService.AddPhotoResponse AddPhoto(Wspomagacz2.GarrivikService.AddPhotoRequest request);
+    }
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://garrivik.example/")]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://garrivik.org.pl/")]
     public partial class UploadFileRequestBody : object {
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
@@ -36,6 +60,7 @@ namespace Wspomagacz2.GarrivikService {
         }
     }
     
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -52,6 +77,7 @@ namespace Wspomagacz2.GarrivikService {
             this.Body = Body;
         }
     }
+    
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -70,10 +96,11 @@ namespace Wspomagacz2.GarrivikService {
         }
     }
     
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://garrivik.example/")]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://garrivik.org.pl/")]
     public partial class UploadFileResponseBody {
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
@@ -86,6 +113,7 @@ namespace Wspomagacz2.GarrivikService {
             this.UploadFileResult = UploadFileResult;
         }
     }
+    
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -103,6 +131,7 @@ namespace Wspomagacz2.GarrivikService {
             this.Body = Body;
         }
     }
+    
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -125,6 +154,7 @@ namespace Wspomagacz2.GarrivikService {
         }
     }
     
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -142,6 +172,7 @@ namespace Wspomagacz2.GarrivikService {
         }
     }
     
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -158,6 +189,7 @@ namespace Wspomagacz2.GarrivikService {
             this.GetTourInfoResult = GetTourInfoResult;
         }
     }
+    
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -179,6 +211,44 @@ namespace Wspomagacz2.GarrivikService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://garrivik.org.pl/")]
+    public class AddCommentRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string password;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        public int tourId;
+
+        [System.Runtime.Serialization.DataMemberAttribute(Order=2)]
+        public int round;
+
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=3)]
+        public string comment;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=4)]
+        public bool addDate;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=5)]
+        public bool atEnd;
+        
+        public AddCommentRequestBody() {
+        }
+        
+        public AddCommentRequestBody(string password, int tourId, int round, string comment, bool addDate, bool atEnd) {
+            this.password = password;
+            this.tourId = tourId;
+            this.round = round;
+            this.comment = comment;
+            this.addDate = addDate;
+            this.atEnd = atEnd;
+        }
+    }
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class AddCommentResponse {
         
@@ -193,10 +263,11 @@ namespace Wspomagacz2.GarrivikService {
         }
     }
     
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tournament-service.example/")]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://garrivik.org.pl/")]
     public partial class AddCommentResponseBody {
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
@@ -209,6 +280,7 @@ namespace Wspomagacz2.GarrivikService {
             this.AddCommentResult = AddCommentResult;
         }
     }
+    
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -230,6 +302,32 @@ namespace Wspomagacz2.GarrivikService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://garrivik.org.pl/")]
+    public class GetCommentRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string password;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        public int tourId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=2)]
+        public int round;
+        
+        public GetCommentRequestBody() {
+        }
+        
+        public GetCommentRequestBody(string password, int tourId, int round) {
+            this.password = password;
+            this.tourId = tourId;
+            this.round = round;
+        }
+    }
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class GetCommentResponse {
         
@@ -244,10 +342,11 @@ namespace Wspomagacz2.GarrivikService {
         }
     }
     
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tournament-service.example/")]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://garrivik.org.pl/")]
     public partial class GetCommentResponseBody {
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
@@ -260,6 +359,7 @@ namespace Wspomagacz2.GarrivikService {
             this.GetCommentResult = GetCommentResult;
         }
     }
+    
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -281,6 +381,36 @@ namespace Wspomagacz2.GarrivikService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://garrivik.org.pl/")]
+    public class SetCommentRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string password;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        public int tourId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=2)]
+        public int round;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=3)]
+        public string comment;
+        
+        public SetCommentRequestBody() {
+        }
+        
+        public SetCommentRequestBody(string password, int tourId, int round, string comment) {
+            this.password = password;
+            this.tourId = tourId;
+            this.round = round;
+            this.comment = comment;
+        }
+    }
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class SetCommentResponse {
         
@@ -295,10 +425,11 @@ namespace Wspomagacz2.GarrivikService {
         }
     }
     
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tournament-service.example/")]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://garrivik.org.pl/")]
     public partial class SetCommentResponseBody {
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
@@ -311,6 +442,7 @@ namespace Wspomagacz2.GarrivikService {
             this.SetCommentResult = SetCommentResult;
         }
     }
+    
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -332,6 +464,48 @@ namespace Wspomagacz2.GarrivikService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://garrivik.org.pl/")]
+    public class AddPhotoRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string password;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        public int tourId;
+
+        [System.Runtime.Serialization.DataMemberAttribute(Order=2)]
+        public int round;
+
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=3)]
+        public string base64Photo;
+
+        [System.Runtime.Serialization.DataMemberAttribute(Order=4)]
+        public int width;
+
+        [System.Runtime.Serialization.DataMemberAttribute(Order=5)]
+        public int height;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=6)]
+        public string subtitle;
+        
+        public AddPhotoRequestBody() {
+        }
+        
+        public AddPhotoRequestBody(string password, int tourId, int round, string base64Photo, int width, int height, string subtitle) {
+            this.password = password;
+            this.tourId = tourId;
+            this.round = round;
+            this.base64Photo = base64Photo;
+            this.width = width;
+            this.height = height;
+            this.subtitle = subtitle;
+        }
+    }
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class AddPhotoResponse {
         
@@ -346,10 +520,11 @@ namespace Wspomagacz2.GarrivikService {
         }
     }
     
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tournament-service.example/")]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://garrivik.org.pl/")]
     public partial class AddPhotoResponseBody {
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
@@ -362,4 +537,129 @@ namespace Wspomagacz2.GarrivikService {
             this.AddPhotoResult = AddPhotoResult;
         }
     }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public class GarrivikServiceSoapClient : System.ServiceModel.ClientBase<GarrivikServiceSoap>, GarrivikServiceSoap {
+        
+        public GarrivikServiceSoapClient() {
+        }
+        
+        public GarrivikServiceSoapClient(string endpointConfigurationName) : 
+                base(endpointConfigurationName) {
+        }
+        
+        public GarrivikServiceSoapClient(string endpointConfigurationName, string remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public GarrivikServiceSoapClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public GarrivikServiceSoapClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(binding, remoteAddress) {
+        }
+
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        UploadFileResponse Wspomagacz2.GarrivikService.GarrivikServiceSoap.UploadFile(UploadFileRequest request)
+        {
+            return base.Channel.UploadFile(request);
+        }
+        
+        public string UploadFile(string password, int tourId, int round, string fileType, string fileContent) {
+            UploadFileRequest inValue = new UploadFileRequest();
+            inValue.Body = new UploadFileRequestBody();
+            inValue.Body.password = password;
+            inValue.Body.tourId = tourId;
+            inValue.Body.round = round;
+            inValue.Body.fileType = fileType;
+            inValue.Body.fileContent = fileContent;
+            UploadFileResponse retVal = ((Wspomagacz2.GarrivikService.GarrivikServiceSoap)(this)).UploadFile(inValue);
+            return retVal.Body.UploadFileResult;
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        GetTourInfoResponse Wspomagacz2.GarrivikService.GarrivikServiceSoap.GetTourInfo(GetTourInfoRequest request) {
+            return base.Channel.GetTourInfo(request);
+        }
+        
+        public string GetTourInfo(string password, int tourId) {
+            GetTourInfoRequest inValue = new GetTourInfoRequest();
+            inValue.Body = new GetTourInfoRequestBody();
+            inValue.Body.password = password;
+            inValue.Body.tourId = tourId;
+            GetTourInfoResponse retVal = ((Wspomagacz2.GarrivikService.GarrivikServiceSoap)(this)).GetTourInfo(inValue);
+            return retVal.Body.GetTourInfoResult;
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        AddCommentResponse Wspomagacz2.GarrivikService.GarrivikServiceSoap.AddComment(AddCommentRequest request) {
+            return base.Channel.AddComment(request);
+        }
+        
+        public string AddComment(string password, int tourId, int round, string comment, bool addDate, bool atEnd) {
+            AddCommentRequest inValue = new AddCommentRequest();
+            inValue.Body = new AddCommentRequestBody();
+            inValue.Body.password = password;
+            inValue.Body.tourId = tourId;
+            inValue.Body.round = round;
+            inValue.Body.comment = comment;
+            inValue.Body.addDate = addDate;
+            inValue.Body.atEnd = atEnd;
+            AddCommentResponse retVal = ((Wspomagacz2.GarrivikService.GarrivikServiceSoap)(this)).AddComment(inValue);
+            return retVal.Body.AddCommentResult;
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        GetCommentResponse Wspomagacz2.GarrivikService.GarrivikServiceSoap.GetComment(GetCommentRequest request) {
+            return base.Channel.GetComment(request);
+        }
+        
+        public string GetComment(string password, int tourId, int round) {
+            GetCommentRequest inValue = new GetCommentRequest();
+            inValue.Body = new GetCommentRequestBody();
+            inValue.Body.password = password;
+            inValue.Body.tourId = tourId;
+            inValue.Body.round = round;
+            GetCommentResponse retVal = ((Wspomagacz2.GarrivikService.GarrivikServiceSoap)(this)).GetComment(inValue);
+            return retVal.Body.GetCommentResult;
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        SetCommentResponse Wspomagacz2.GarrivikService.GarrivikServiceSoap.SetComment(SetCommentRequest request) {
+            return base.Channel.SetComment(request);
+        }
+        
+        public string SetComment(string password, int tourId, int round, string comment) {
+            SetCommentRequest inValue = new SetCommentRequest();
+            inValue.Body = new SetCommentRequestBody();
+            inValue.Body.password = password;
+            inValue.Body.tourId = tourId;
+            inValue.Body.round = round;
+            inValue.Body.comment = comment;
+            SetCommentResponse retVal = ((Wspomagacz2.GarrivikService.GarrivikServiceSoap)(this)).SetComment(inValue);
+            return retVal.Body.SetCommentResult;
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        AddPhotoResponse Wspomagacz2.GarrivikService.GarrivikServiceSoap.AddPhoto(AddPhotoRequest request) {
+            return base.Channel.AddPhoto(request);
+        }
+        
+        public string AddPhoto(string password, int tourId, int round, string base64Photo, int width, int height, string subtitle) {
+            AddPhotoRequest inValue = new AddPhotoRequest();
+            inValue.Body = new AddPhotoRequestBody();
+            inValue.Body.password = password;
+            inValue.Body.tourId = tourId;
+            inValue.Body.round = round;
+            inValue.Body.base64Photo = base64Photo;
+            inValue.Body.width = width;
+            inValue.Body.height = height;
+            inValue.Body.subtitle = subtitle;
+            AddPhotoResponse retVal = ((Wspomagacz2.GarrivikService.GarrivikServiceSoap)(this)).AddPhoto(inValue);
+            return retVal.Body.AddPhotoResult;
+        }
+    }
 }
+#pragma warning restore 1591

@@ -103,15 +103,14 @@ class Handler(BaseHTTPRequestHandler):
         request = next(e for e in body.iter() if e.tag.endswith("}" + op) or e.tag == op)
         args = {child.tag.split("}")[-1]: child.text or "" for child in request}
         ns = request.tag[1:].split("}")[0] if request.tag.startswith("{") else ""
-        child_ns = request[0].tag[1:].split("}")[0] if len(request) and request[0].tag.startswith("{") else ns
         with lock:
             result = check(op, args) or perform(op, args)
         if result is None:
             self.send_error(500, "Unknown operation " + op)
             return
         answer = ('<?xml version="1.0" encoding="utf-8"?><s:Envelope xmlns:s="http://schemas.xmlsoap.org/soap/envelope/">'
-                  '<s:Body><{0}Response xmlns="{1}"><{0}Result xmlns="{2}">{3}</{0}Result></{0}Response></s:Body></s:Envelope>'
-                  ).format(op, ns, child_ns, escape(result))
+                  '<s:Body><{0}Response xmlns="{1}"><{0}Result>{2}</{0}Result></{0}Response></s:Body></s:Envelope>'
+                  ).format(op, ns, escape(result))
         self.reply("text/xml", answer)
 
     def do_GET(self):
