@@ -66,8 +66,8 @@ namespace Wspomagacz2
             dtpRankDate.Value = DateTime.Today.AddDays(1);
             ResetLabelValues();
             cbRankingType.SelectedIndex = 1;
-            cbAlignentResetType.SelectedIndex = 0;
-            cbAlignentResetType_SelectedIndexChanged(this, null);
+            cbAlignmentResetType.SelectedIndex = 0;
+            cbAlignmentResetType_SelectedIndexChanged(this, null);
         }
 
         #region Inicjalizacja
@@ -229,10 +229,10 @@ namespace Wspomagacz2
                 ShowPanel(panelLive);
                
 
-                for (int rundNo = 1; rundNo <= _rounds; rundNo++)
+                for (int roundNo = 1; roundNo <= _rounds; roundNo++)
                 {
-                    cbRounds.Items.Add("Runda " + rundNo);
-                    cbRoundsPhoto.Items.Add("Runda " + rundNo);
+                    cbRounds.Items.Add("Runda " + roundNo);
+                    cbRoundsPhoto.Items.Add("Runda " + roundNo);
                 }
 
                 if (_rounds > 0)
@@ -590,11 +590,11 @@ namespace Wspomagacz2
            
             var tour = new Tour(_databaseTourId);
             List<TourPlayer> players;
-            int size;
+            int roundRef;
             int round;
             ERROR error;
             
-            if (!tour.LoadTour(out players, out size, out round, out error))
+            if (!tour.LoadTour(out players, out roundRef, out round, out error))
             {
                 string message = "Wystąpił błąd.";
                 if (error == ERROR.NO_ROUND)
@@ -634,7 +634,7 @@ namespace Wspomagacz2
             List<Game> seed = algo.Seed(round==1);
             if (seed!= null && seed.Count>0)
             {
-                tour.SaveSeed(seed, size);
+                tour.SaveSeed(seed, roundRef);
                 tbLog.Text = ResultsExporter.GetDraw(_databaseTourId, DbLogic.GetCurrentRound(_databaseTourId));
                 MessageBox.Show("Rozstawienie utworzone", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -733,10 +733,10 @@ namespace Wspomagacz2
                     {
                         //nie dopisany
                         oldPlace = AlignmentHelper.FindOldPlace(_tourId, plays, player.Name + " " + player.Surname);
-                        using (var w = new Alignment(player.Name + " " + player.Surname, plays, oldPlace, playerCount))
+                        using (var dialog = new Alignment(player.Name + " " + player.Surname, plays, oldPlace, playerCount))
                         {
-                            w.ShowDialog(this);
-                            oldPlace = w.Place;
+                            dialog.ShowDialog(this);
+                            oldPlace = dialog.Place;
                         }
                     }
                     int startPlace = player.Rank > 100 ? AlignmentHelper.FindStartPlace(_databaseTourId, player.Rank, player.Reference) : AlignmentHelper.FindStartPlaceFor100(playerCount, playerCount100);
@@ -775,7 +775,7 @@ namespace Wspomagacz2
             bool done = false;
             tbLog.Text = AlignmentHelper.InitLog();
 
-            if (cbAlignentResetType.SelectedIndex == 0)
+            if (cbAlignmentResetType.SelectedIndex == 0)
             {
                 bool isNumber = int.TryParse(tbAlignmentPlace.Text, out int place);
                 if (!isNumber)
@@ -809,7 +809,7 @@ namespace Wspomagacz2
                     done = true;
                 }
             }
-            if (cbAlignentResetType.SelectedIndex > 0)
+            if (cbAlignmentResetType.SelectedIndex > 0)
             {
                 int playerCount = AlignmentHelper.GetPlayersCount(_databaseTourId);
                 var players = AlignmentHelper.GetAlignmentResetPlayers(_databaseTourId, playerCount);
@@ -825,7 +825,7 @@ namespace Wspomagacz2
                 }
             }
 
-            if (cbAlignentResetType.SelectedIndex == 2)
+            if (cbAlignmentResetType.SelectedIndex == 2)
             {
                 string log = AlignmentHelper.ActivatePlayers(_databaseTourId);
                 tbLog.Text += "\r\nAktywowani gracze:\r\n" + log;
@@ -837,13 +837,13 @@ namespace Wspomagacz2
 
             MessageBox.Show(done
                                 ? "Wyrównania zostały zmienione."
-                                : "Nie znaleziono zawodników do usunięcia wyrównania" + (cbAlignentResetType.SelectedIndex == 2 ? " ani aktywowania." : "."), "Informacja", MessageBoxButtons.OK,
+                                : "Nie znaleziono zawodników do usunięcia wyrównania" + (cbAlignmentResetType.SelectedIndex == 2 ? " ani aktywowania." : "."), "Informacja", MessageBoxButtons.OK,
                             MessageBoxIcon.Asterisk);
         }
 
-        private void cbAlignentResetType_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbAlignmentResetType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cbAlignentResetType.SelectedIndex == 0)
+            if (cbAlignmentResetType.SelectedIndex == 0)
             {
                 tbAlignmentPlace.Text = _oldAlignmentPlace;
                 tbAlignmentPlace.Enabled = true;
@@ -875,9 +875,9 @@ namespace Wspomagacz2
             string message = string.Empty;
             string ranking = "\r\n" + RankExporter.GetRanking(out DateTime date, false);
             this.tbLogRank.Text = ranking;
-            bool result2 = GarrivikServiceClient.AddComment(_password, _tourId, _rounds,
+            bool added = GarrivikServiceClient.AddComment(_password, _tourId, _rounds,
                                                        ranking, false, true, ref message);
-            if (!result2)
+            if (!added)
             {
                 MessageBox.Show(message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -901,32 +901,32 @@ namespace Wspomagacz2
             string name = DbLogic.GetTourNameAndCity(_databaseTourId, out string city);
             
 
-            string event_ = "Wyniki turnieju " + name + "\r\n\r\n" + ClassificationExporter.GetFinalClassification(_databaseTourId);
-            ShowSaveDialog(city + ".txt", event_);
+            string content = "Wyniki turnieju " + name + "\r\n\r\n" + ClassificationExporter.GetFinalClassification(_databaseTourId);
+            ShowSaveDialog(city + ".txt", content);
         }
 
         private void btRoundsToFile_Click(object sender, EventArgs e)
         {
             string name = DbLogic.GetTourNameAndCity(_databaseTourId, out string city);
 
-            string event_ = "Wyniki poszczególnych rund turnieju " + name + "\r\n\r\n";
+            string content = "Wyniki poszczególnych rund turnieju " + name + "\r\n\r\n";
             int currentRound = DbLogic.GetCurrentRound(_databaseTourId);
             for (int i = 1; i <= currentRound; i++)
             {
-                event_ += string.Format("\r\n\r\nRunda nr {0}{1}\r\n-----------\r\n", i < 10 ? " " : "", i);
-                event_ += ResultsExporter.GetFinalResults(_databaseTourId, i);
+                content += string.Format("\r\n\r\nRunda nr {0}{1}\r\n-----------\r\n", i < 10 ? " " : "", i);
+                content += ResultsExporter.GetFinalResults(_databaseTourId, i);
             }
-            ShowSaveDialog(city + ".rnd.txt", event_);
+            ShowSaveDialog(city + ".rnd.txt", content);
         }
 
         private void btHHtoFile_Click(object sender, EventArgs e)
         {
             string name = DbLogic.GetTourNameAndCity(_databaseTourId, out string city);
 
-            string event_ = "Wyniki poszczególnych graczy w turnieju " + name + "\r\n\r\n";
+            string content = "Wyniki poszczególnych graczy w turnieju " + name + "\r\n\r\n";
            
-            event_ += HhExporter.GetHh(_databaseTourId);
-            ShowSaveDialog(city + ".plr.txt", event_);
+            content += HhExporter.GetHh(_databaseTourId);
+            ShowSaveDialog(city + ".plr.txt", content);
         }
 
         private void ShowSaveDialog(string fileName, string content)
@@ -1034,7 +1034,7 @@ namespace Wspomagacz2
         private System.Windows.Forms.Label labelAlignmentPlace;
         private System.Windows.Forms.TextBox tbAlignmentPlace;
         private System.Windows.Forms.Label label21;
-        private System.Windows.Forms.ComboBox cbAlignentResetType;
+        private System.Windows.Forms.ComboBox cbAlignmentResetType;
         private System.Windows.Forms.TabPage Ranking;
         private System.Windows.Forms.Panel panel4;
         private System.Windows.Forms.TextBox tbLogRank;
@@ -1135,7 +1135,7 @@ namespace Wspomagacz2
             this.panel6 = new System.Windows.Forms.Panel();
             this.label25 = new System.Windows.Forms.Label();
             this.label21 = new System.Windows.Forms.Label();
-            this.cbAlignentResetType = new System.Windows.Forms.ComboBox();
+            this.cbAlignmentResetType = new System.Windows.Forms.ComboBox();
             this.labelAlignmentPlace = new System.Windows.Forms.Label();
             this.tbAlignmentPlace = new System.Windows.Forms.TextBox();
             this.btRemoveAlignment = new System.Windows.Forms.Button();
@@ -1866,7 +1866,7 @@ namespace Wspomagacz2
             // 
             this.panel6.Controls.Add(this.label25);
             this.panel6.Controls.Add(this.label21);
-            this.panel6.Controls.Add(this.cbAlignentResetType);
+            this.panel6.Controls.Add(this.cbAlignmentResetType);
             this.panel6.Controls.Add(this.labelAlignmentPlace);
             this.panel6.Controls.Add(this.tbAlignmentPlace);
             this.panel6.Controls.Add(this.btRemoveAlignment);
@@ -1902,20 +1902,20 @@ namespace Wspomagacz2
             this.label21.TabIndex = 28;
             this.label21.Text = "Usuwanie wyrównań:";
             // 
-            // cbAlignentResetType
+            // cbAlignmentResetType
             // 
-            this.cbAlignentResetType.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.cbAlignentResetType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbAlignentResetType.FormattingEnabled = true;
-            this.cbAlignentResetType.Items.AddRange(new object[] {
+            this.cbAlignmentResetType.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cbAlignmentResetType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbAlignmentResetType.FormattingEnabled = true;
+            this.cbAlignmentResetType.Items.AddRange(new object[] {
             "Do granicy 2 DP/400 MP",
             "Wszystkie",
             "Wszystkie i przywróć nieaktywnych"});
-            this.cbAlignentResetType.Location = new System.Drawing.Point(5, 403);
-            this.cbAlignentResetType.Name = "cbAlignentResetType";
-            this.cbAlignentResetType.Size = new System.Drawing.Size(205, 21);
-            this.cbAlignentResetType.TabIndex = 27;
-            this.cbAlignentResetType.SelectedIndexChanged += new System.EventHandler(this.cbAlignentResetType_SelectedIndexChanged);
+            this.cbAlignmentResetType.Location = new System.Drawing.Point(5, 403);
+            this.cbAlignmentResetType.Name = "cbAlignmentResetType";
+            this.cbAlignmentResetType.Size = new System.Drawing.Size(205, 21);
+            this.cbAlignmentResetType.TabIndex = 27;
+            this.cbAlignmentResetType.SelectedIndexChanged += new System.EventHandler(this.cbAlignmentResetType_SelectedIndexChanged);
             // 
             // labelAlignmentPlace
             // 

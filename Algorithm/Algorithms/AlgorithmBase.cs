@@ -25,7 +25,7 @@ namespace Algorithm.Algorithms
             int maxPlayed = 0;
 
             int countEqual = 1;
-            int equalplace = 0;
+            int equalPlace = 0;
 
             bool allDebuts = !Players.Exists(player => !player.Debut);
 
@@ -48,7 +48,7 @@ namespace Algorithm.Algorithms
                         countEqual = 1;
                         selected = player;
                         minPaused = paused;
-                        equalplace = player.Place;
+                        equalPlace = player.Place;
                     }
                     else if (paused == minPaused)
                     {
@@ -61,24 +61,24 @@ namespace Algorithm.Algorithms
                             countEqual = 1;
                         }
                         selected = player;
-                        equalplace = player.Place;
+                        equalPlace = player.Place;
                     }
                 }
             }
             selected = null;
 
-            int count = (new Random()).Next(0, countEqual);
-            int c = 0;
-            foreach (TourPlayer player in Players.Where(p => p.GamesPlayedOrPaused == maxPlayed && p.GamesPaused == minPaused && p.Place == equalplace))
+            int chosen = (new Random()).Next(0, countEqual);
+            int index = 0;
+            foreach (TourPlayer player in Players.Where(p => p.GamesPlayedOrPaused == maxPlayed && p.GamesPaused == minPaused && p.Place == equalPlace))
             {
                 if (!allDebuts && firstRound && player.Debut)
                     continue;
 
-                if (c == count)
+                if (index == chosen)
                 {
                     selected = player;
                 }
-                c++;
+                index++;
             }
 
             if (selected != null)
@@ -158,9 +158,9 @@ namespace Algorithm.Algorithms
             return Players.Count > 0 ? Players[0] : null;
         }
 
-        protected TourPlayer Next(TourPlayer This)
+        protected TourPlayer Next(TourPlayer player)
         {
-            int idx = Players.IndexOf(This);
+            int idx = Players.IndexOf(player);
             if (idx < 0 || idx + 1 == Players.Count) 
                 return null;
             

@@ -18,9 +18,9 @@ namespace Algorithm.Algorithms
             int byeElem = -1;
             TourPlayer bye = RemoveBye(out byeElem);
 
-            int counter = 1;
+            int tableNum = 1;
             
-            bool allOk = SeedGroupManaged(games, First(), ref counter, this);
+            bool allOk = SeedGroupManaged(games, First(), ref tableNum, this);
 
             if (bye != null)
             {
@@ -39,13 +39,13 @@ namespace Algorithm.Algorithms
 
         public bool SeedGroup(List<Game> games, TourPlayer firstPlayerInGroup, int groupSize, ref int table)
         {
-            TourPlayer[] byTablePar = new TourPlayer[groupSize];
-            TourPlayer[] byRankTables = new TourPlayer[groupSize];
+            TourPlayer[] byAro = new TourPlayer[groupSize];
+            TourPlayer[] byRank = new TourPlayer[groupSize];
             
-            SortGroupByAro(firstPlayerInGroup, groupSize, byTablePar);
-            SortGroupByRank(firstPlayerInGroup, groupSize, byRankTables);
+            SortGroupByAro(firstPlayerInGroup, groupSize, byAro);
+            SortGroupByRank(firstPlayerInGroup, groupSize, byRank);
 
-            return SeedGroup(games, groupSize, ref table, byTablePar, byRankTables);
+            return SeedGroup(games, groupSize, ref table, byAro, byRank);
         }
 
         void SortGroupByAro(TourPlayer first, int groupSize, TourPlayer[] table)

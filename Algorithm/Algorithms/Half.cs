@@ -38,13 +38,13 @@ namespace Algorithm.Algorithms
 
         public bool SeedGroup(List<Game> games, TourPlayer firstPlayerInGroup, int groupSize, ref int table)
         {
-            var fisrtHalf = new TourPlayer[groupSize];
+            var firstHalf = new TourPlayer[groupSize];
             var secondHalf = new TourPlayer[groupSize];
 
-            PrepareFirstHalf(firstPlayerInGroup, groupSize, fisrtHalf);
+            PrepareFirstHalf(firstPlayerInGroup, groupSize, firstHalf);
             PrepareSecondHalf(firstPlayerInGroup, groupSize, secondHalf);
 
-            return SeedGroup(games, groupSize, ref table, fisrtHalf, secondHalf);
+            return SeedGroup(games, groupSize, ref table, firstHalf, secondHalf);
         }
 
         private void PrepareFirstHalf(TourPlayer first, int groupSize, TourPlayer[] table)

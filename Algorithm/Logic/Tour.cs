@@ -134,20 +134,20 @@ AND LPLAYERREF = {1}", _tourId, tp.PlayerReference);
         public bool LoadTour(out List<TourPlayer> players, out int roundRef, out int roundNo, out ERROR error)
         {
             roundNo = 0;
-            int LittleStepPoints;
-            decimal BigStepPoints;
+            int byeSmall;
+            decimal byeBig;
 
-            ReadSettings(out LittleStepPoints, out BigStepPoints);
+            ReadSettings(out byeSmall, out byeBig);
 
             players = new List<TourPlayer>();
             List<Game> games = new List<Game>();
 
-            string rangeQuery = "SELECT MAX(LROUNDREF) AS MAXR FROM ROUND WHERE LTOURNAMENTREF=" + _tourId.ToString();
+            string query = "SELECT MAX(LROUNDREF) AS MAXR FROM ROUND WHERE LTOURNAMENTREF=" + _tourId.ToString();
             CRIT crit1 = default(CRIT), crit2 = default(CRIT);
             using (OdbcConnection con = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
             {
                 con.Open();
-                using (OdbcCommand com = new OdbcCommand(rangeQuery, con))
+                using (OdbcCommand com = new OdbcCommand(query, con))
                 {
                     object res = com.ExecuteScalar();
                     if(res == DBNull.Value)
@@ -164,11 +164,11 @@ AND LPLAYERREF = {1}", _tourId, tp.PlayerReference);
 
             CommonDbLogic.GetCritColumns(_tourId, out crit1, out crit2);
 
-            rangeQuery = "SELECT NLP FROM ROUND WHERE LROUNDREF=" + roundRef;
+            query = "SELECT NLP FROM ROUND WHERE LROUNDREF=" + roundRef;
             using (OdbcConnection con = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
             {
                 con.Open();
-                using (OdbcCommand com = new OdbcCommand(rangeQuery, con))
+                using (OdbcCommand com = new OdbcCommand(query, con))
                 {
                     object res = com.ExecuteScalar();
                     if (res != DBNull.Value)
@@ -183,8 +183,8 @@ AND LPLAYERREF = {1}", _tourId, tp.PlayerReference);
             using (OdbcConnection con = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
             {
                 con.Open();
-                rangeQuery = "select * from game where ltournamentref=" + _tourId.ToString() + " order by lroundref, ntablenr";
-                using (OdbcCommand com = new OdbcCommand(rangeQuery, con))
+                query = "select * from game where ltournamentref=" + _tourId.ToString() + " order by lroundref, ntablenr";
+                using (OdbcCommand com = new OdbcCommand(query, con))
                 {
                     using (OdbcDataReader reader = com.ExecuteReader())
                     {
@@ -192,7 +192,7 @@ AND LPLAYERREF = {1}", _tourId, tp.PlayerReference);
                         {
                             if (roundRef == (int)reader["LROUNDREF"])
                             {
-                                if (((int)reader["NSCOREPLAYER1"] != 0 && (int)reader["NSCOREPLAYER1"] != LittleStepPoints) ||
+                                if (((int)reader["NSCOREPLAYER1"] != 0 && (int)reader["NSCOREPLAYER1"] != byeSmall) ||
                                     (int)reader["NSCOREPLAYER2"] != 0)
                                 {
                                     error = ERROR.RESULTS_FOUND;
@@ -204,9 +204,9 @@ AND LPLAYERREF = {1}", _tourId, tp.PlayerReference);
                                     TourPlayer player = FindPlayer(players, (int)reader["LTOURPLAYERREF1"]);
                                     if (player == _dummy)
                                         continue;
-                                    player.Big -= BigStepPoints;
-                                    player.Small -= LittleStepPoints;
-                                    player.Difference -= LittleStepPoints;
+                                    player.Big -= byeBig;
+                                    player.Small -= byeSmall;
+                                    player.Difference -= byeSmall;
                                     players.Remove(player);
                                     int pos = -1;
                                     for(int i=0; i<players.Count; i++)
@@ -255,25 +255,25 @@ AND LPLAYERREF = {1}", _tourId, tp.PlayerReference);
 
         public void SaveSeed(List<Game> games, int roundRef)
         {
-            int SmallStepPoints;
-            decimal BigStepPoints;
+            int byeSmall;
+            decimal byeBig;
 
-            ReadSettings(out SmallStepPoints, out BigStepPoints);
+            ReadSettings(out byeSmall, out byeBig);
 
-            string rangeQuery = "UPDATE ROUND SET BSYSTEM = 1 WHERE LROUNDREF=" + roundRef.ToString();
+            string query = "UPDATE ROUND SET BSYSTEM = 1 WHERE LROUNDREF=" + roundRef.ToString();
             using (OdbcConnection con = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
             {
                 con.Open();
-                using (OdbcCommand com = new OdbcCommand(rangeQuery, con))
+                using (OdbcCommand com = new OdbcCommand(query, con))
                 {
                     com.ExecuteNonQuery();
                 }
 
-                rangeQuery = "SELECT LTOURPLAYERREF1 FROM GAME WHERE LTOURNAMENTREF=" +
-                    _tourId + " AND LROUNDREF=" + roundRef + " AND NSCOREPLAYER1=" + SmallStepPoints + " AND NSCOREPLAYER2=0";
-                string step = FormattingLogic.FormatDp(BigStepPoints);
+                query = "SELECT LTOURPLAYERREF1 FROM GAME WHERE LTOURNAMENTREF=" +
+                    _tourId + " AND LROUNDREF=" + roundRef + " AND NSCOREPLAYER1=" + byeSmall + " AND NSCOREPLAYER2=0";
+                string step = FormattingLogic.FormatDp(byeBig);
 
-                using (OdbcCommand com = new OdbcCommand(rangeQuery, con))
+                using (OdbcCommand com = new OdbcCommand(query, con))
                 {
                     using (OdbcDataReader reader = com.ExecuteReader())
                     {
@@ -281,10 +281,10 @@ AND LPLAYERREF = {1}", _tourId, tp.PlayerReference);
                         {
                             if (reader["LTOURPLAYERREF1"] != null)
                             {
-                                string rangeQuery2 = "UPDATE TOUR_PLAYER SET DDP=DDP-" + step + ", NMP=NMP-" + SmallStepPoints +
-                                    ",NROZNICAMP=NROZNICAMP-" + SmallStepPoints +
+                                string updateQuery = "UPDATE TOUR_PLAYER SET DDP=DDP-" + step + ", NMP=NMP-" + byeSmall +
+                                    ",NROZNICAMP=NROZNICAMP-" + byeSmall +
                                     " WHERE LTOURPLAYERREF=" + (int)reader["LTOURPLAYERREF1"];
-                                using (OdbcCommand com2 = new OdbcCommand(rangeQuery2, con))
+                                using (OdbcCommand com2 = new OdbcCommand(updateQuery, con))
                                 {
                                     com2.ExecuteNonQuery();
                                 }
@@ -297,18 +297,18 @@ AND LPLAYERREF = {1}", _tourId, tp.PlayerReference);
                     int result = 0;
                     if (game.Player2 == null)
                     {
-                        result = SmallStepPoints;
-                        rangeQuery = "UPDATE TOUR_PLAYER SET DDP=DDP+" + step + ", NMP=NMP+" + result + ",NROZNICAMP=NROZNICAMP+" + result +
+                        result = byeSmall;
+                        query = "UPDATE TOUR_PLAYER SET DDP=DDP+" + step + ", NMP=NMP+" + result + ",NROZNICAMP=NROZNICAMP+" + result +
                                    " WHERE LTOURPLAYERREF=" + game.Player1.Reference;
-                        using (OdbcCommand com = new OdbcCommand(rangeQuery, con))
+                        using (OdbcCommand com = new OdbcCommand(query, con))
                         {
                             com.ExecuteNonQuery();
                         }
                     }
-                    rangeQuery = "UPDATE GAME SET LTOURPLAYERREF1=" + game.Player1.Reference + ", LTOURPLAYERREF2=" + (game.Player2?.Reference ?? 0) +
+                    query = "UPDATE GAME SET LTOURPLAYERREF1=" + game.Player1.Reference + ", LTOURPLAYERREF2=" + (game.Player2?.Reference ?? 0) +
                                  ",NSCOREPLAYER1=" + result + ", NSCOREPLAYER2=0 WHERE LTOURNAMENTREF=" +
                                  _tourId + " AND LROUNDREF=" + roundRef + " AND NTABLENR=" + game.Table;
-                    using (OdbcCommand com = new OdbcCommand(rangeQuery, con))
+                    using (OdbcCommand com = new OdbcCommand(query, con))
                     {
                         com.ExecuteNonQuery();
                     }

@@ -74,12 +74,12 @@ namespace Wspomagacz2.Logic
                 string sql = "SELECT MAX(NLP) AS MAXR FROM ROUND R WHERE LTOURNAMENTREF=" + tourId.ToString();
                 using (OdbcCommand cmd = new OdbcCommand(sql, cz))
                 {
-                    var util = cmd.ExecuteScalar();
-                    if (util is DBNull)
+                    var value = cmd.ExecuteScalar();
+                    if (value is DBNull)
                     {
-                        util = null;
+                        value = null;
                     }
-                    maxRound = ((int?)util) ?? 0;
+                    maxRound = ((int?)value) ?? 0;
                 }
                 cz.Close();
             }
@@ -88,7 +88,7 @@ namespace Wspomagacz2.Logic
 
         public static bool CurrentRoundFinished(int tourId, int round, out short system)
         {
-            short tmprFinished = 0;
+            short finished = 0;
             system = 0;
             using (OdbcConnection cz = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
             {
@@ -98,20 +98,20 @@ namespace Wspomagacz2.Logic
                 using (OdbcDataReader reader = cmd.ExecuteReader())
                 {
                     reader.Read();
-                    var u = reader["BSYSTEM"];
-                    if (!(u is DBNull))
+                    var value = reader["BSYSTEM"];
+                    if (!(value is DBNull))
                     {
-                        system = (short)u;
+                        system = (short)value;
                     }
-                    u = reader["BZAKONCZONA"];
-                    if (!(u is DBNull))
+                    value = reader["BZAKONCZONA"];
+                    if (!(value is DBNull))
                     {
-                        tmprFinished = (short)u;
+                        finished = (short)value;
                     }
                 }
                 cz.Close();
             }
-            return tmprFinished == 3;
+            return finished == 3;
         }
 
     }

@@ -232,8 +232,8 @@ where tp.LTOURNAMENTREF = {0} and tp.LPLAYERREF in (select LPLAYERREF from playe
                     {
                         string firstName = (string)reader["SIMIE"];
                         string lastName = (string)reader["SNAZWISKO"];
-                        string xrank = FormattingLogic.FormatRank( RoundingLogic.RoundRank( CommonDbLogic.GetDecimalValue(reader["DLASTRANK"]) ) );
-                        bld.AppendFormat("{0} {1}: ranking {2}", firstName, lastName, xrank);
+                        string rank = FormattingLogic.FormatRank( RoundingLogic.RoundRank( CommonDbLogic.GetDecimalValue(reader["DLASTRANK"]) ) );
+                        bld.AppendFormat("{0} {1}: ranking {2}", firstName, lastName, rank);
                         bld.AppendLine();
                     }
                 }
@@ -244,13 +244,13 @@ where tp.LTOURNAMENTREF = {0} and tp.LPLAYERREF in (select LPLAYERREF from playe
 
         public static void RepairRanks(int tourId)
         {
-            string sql1 = string.Format(@"update tour_player tp set tp.daktrank = (select p.dlastrank from player p where p.LPLAYERREF = tp.LPLAYERREF and p.npartie < {0})
+            string sql = string.Format(@"update tour_player tp set tp.daktrank = (select p.dlastrank from player p where p.LPLAYERREF = tp.LPLAYERREF and p.npartie < {0})
          where tp.LTOURNAMENTREF = {1} and tp.LPLAYERREF in (select LPLAYERREF from player where npartie < {2})", MinRankGames, tourId, MinRankGames);
 
             using (OdbcConnection cz = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
             {
                 cz.Open();
-                using (OdbcCommand cmd = new OdbcCommand(sql1, cz))
+                using (OdbcCommand cmd = new OdbcCommand(sql, cz))
                 {
                     cmd.ExecuteNonQuery();
                 }

@@ -47,16 +47,16 @@ namespace Wspomagacz2.Worker
             while (!_worker.CancellationPending)
             {
                 round = DbLogic.GetCurrentRound(_databaseTourId);
-                bool state = true;
+                bool changed = true;
                 if (round > 0)
                 {
                     _state.SetCurrentRound(round);
 
-                    state = UpdateLive(round, ref error);
+                    changed = UpdateLive(round, ref error);
                     _state.SetError(error);
                     _worker.ReportProgress(0, _state);
                 }
-                Sleep(!state);
+                Sleep(!changed);
             }
             _worker.ReportProgress(100, _state);
         }

@@ -42,11 +42,11 @@ namespace Wspomagacz2.Logic.ClassificationExport
 							ClassificationPerson classification = new ClassificationPerson(reader);
 							string fullName = classification.Name + " " + classification.Surname;
 							bool finished = names.Contains(fullName);
-							string live = finished ? "live_finished" : "live_running";
-							string valueString = fullName + " " + classification.Small.ToString() + " " +
+							string cssClass = finished ? "live_finished" : "live_running";
+							string moment = fullName + " " + classification.Small.ToString() + " " +
 							                     classification.Difference.ToString();
-							string value = finished ? GetMoment(valueString).ToString("yyyy-MM-dd HH:mm:ss") : "";
-							sbResults.Append("<span data-moment=\"" + value + "\" class=\"" + live + "\">");
+							string momentDate = finished ? GetMoment(moment).ToString("yyyy-MM-dd HH:mm:ss") : "";
+							sbResults.Append("<span data-moment=\"" + momentDate + "\" class=\"" + cssClass + "\">");
 							classification.ToFile(sbResults, place);
 							sbResults.Append(finished ? " +" : "");
 							sbResults.Append("</span>");

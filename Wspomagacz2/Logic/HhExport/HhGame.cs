@@ -52,30 +52,30 @@ namespace Wspomagacz2.Logic.HhExport
 
 		public int ToFile(StringBuilder sbRes)
 		{
-			int wspom = -1;
-			string rs = "";
-			int opscalp = RoundingLogic.RoundScalp(OpponentTourRank);
-			int plscalp = RoundingLogic.RoundScalp(Player.TourRank);
+			int scalp = -1;
+			string sign = "";
+			int opponentScalp = RoundingLogic.RoundScalp(OpponentTourRank);
+			int playerScalp = RoundingLogic.RoundScalp(Player.TourRank);
 			if (OpponentName != "BYE" && OpponentSurname != "BYE")
 			{
 				if (PointsFor > PointsAgainst)
 				{
-					rs = "+";
-					wspom = opscalp + 50;
-					if (wspom < plscalp)
-						wspom = plscalp;
+					sign = "+";
+					scalp = opponentScalp + 50;
+					if (scalp < playerScalp)
+						scalp = playerScalp;
 				}
 				else if (PointsFor < PointsAgainst)
 				{
-					rs = "-";
-					wspom = opscalp - 50;
-					if (wspom > plscalp)
-						wspom = plscalp;
+					sign = "-";
+					scalp = opponentScalp - 50;
+					if (scalp > playerScalp)
+						scalp = playerScalp;
 				}
 				else if (PointsFor == PointsAgainst)
 				{
-					rs = "=";
-					wspom = opscalp;
+					sign = "=";
+					scalp = opponentScalp;
 				}
 				sbRes.Append(Round.ToString().PadLeft(5));
 				sbRes.Append(" ");
@@ -86,13 +86,13 @@ namespace Wspomagacz2.Logic.HhExport
 				sbRes.Append(" ");
 				sbRes.Append(FormattingLogic.FormatRank(OpponentTourRank).PadLeft(7));
 				sbRes.Append(" ");
-				sbRes.Append(rs);
+				sbRes.Append(sign);
 				sbRes.Append(" ");
 				sbRes.Append(PointsFor.ToString().PadLeft(4));
 				sbRes.Append(":");
 				sbRes.Append(PointsAgainst.ToString().PadLeft(4));
 				sbRes.Append(" ");
-				sbRes.Append(wspom.ToString().PadLeft(4));
+				sbRes.Append(scalp.ToString().PadLeft(4));
 				sbRes.AppendLine();
 			}
 			else
@@ -104,7 +104,7 @@ namespace Wspomagacz2.Logic.HhExport
 				sbRes.Append("PAUZA");
 				sbRes.AppendLine();
 			}
-			return wspom;
+			return scalp;
 		}
 	}
 }

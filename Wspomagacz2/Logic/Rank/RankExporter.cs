@@ -37,7 +37,7 @@ namespace Wspomagacz2.Logic.Rank
 		public static string GetRanking(out DateTime rankDay, bool official)
 		{
 			string query = RankPerson.RankingQuery(true);
-			string qp = RankPerson.RankingQuery(false);
+			string waitingRoomQuery = RankPerson.RankingQuery(false);
 			StringBuilder sbRes = new StringBuilder();
 
 			rankDay = CommonDbLogic.Db2DateTime((int)decimal.Floor(Convert.ToDecimal(
@@ -51,7 +51,7 @@ namespace Wspomagacz2.Logic.Rank
 			sbRes.AppendLine();
 			sbRes.AppendLine();
 			title = "Poczekalnia na dzień " + rankDay.ToString("dd-MM-yyyy");
-			AppendRankSection(sbRes, qp, title);
+			AppendRankSection(sbRes, waitingRoomQuery, title);
 			return sbRes.ToString();
 		}
 	}
