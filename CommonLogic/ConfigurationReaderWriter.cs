@@ -39,13 +39,10 @@ namespace CommonLogic
 
         public static T GetTypedRegistrySetting<T>(string subKey, T defaultValue)
         {
-            if (GetRegistrySetting(subKey) != null)
+            var value = GetRegistrySetting(subKey);
+            if (value != null)
             {
-                var value = GetRegistrySetting(subKey);
-                if (value != null)
-                {
-                    return (T)value;
-                }
+                return (T)value;
             }
             return defaultValue;
         }

@@ -35,6 +35,7 @@ namespace Wspomagacz2
 
         private RankWorker.RecountOption _rankOption = RankWorker.RecountOption.ALL;
         private string _oldAlignmentPlace = "3";
+        private int _previousRound = -1;
 
         public FTransmiter()
         {
@@ -463,7 +464,6 @@ namespace Wspomagacz2
 
         private static MemoryStream ResizePhotoToStream(string fileName, ref int width, ref int height, int rotateRight)
         {
-            var fi = new FileInfo(fileName);
             using (var image = Image.FromFile(fileName))
             {
                 using (Bitmap photo = ImageHelper.ResizeImage(image, width, height, rotateRight))
@@ -2470,8 +2470,5 @@ namespace Wspomagacz2
             this.ResumeLayout(false);
         }
         #endregion
-
-
- int _previousRound = -1;
     }
 }

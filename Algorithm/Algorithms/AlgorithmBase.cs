@@ -67,7 +67,7 @@ namespace Algorithm.Algorithms
             }
             selected = null;
 
-            int chosen = (new Random()).Next(0, countEqual);
+            int chosen = new Random().Next(0, countEqual);
             int index = 0;
             foreach (TourPlayer player in Players.Where(p => p.GamesPlayedOrPaused == maxPlayed && p.GamesPaused == minPaused && p.Place == equalPlace))
             {
@@ -97,8 +97,7 @@ namespace Algorithm.Algorithms
             {
                 if (player.Bye)
                 {
-                    Game game = new Game(player, null, Players.Count / 2 + 1)
-                        ;
+                    Game game = new Game(player, null, Players.Count / 2 + 1);
                     games.Add(game);
                 }
             }

@@ -64,7 +64,7 @@ namespace Algorithm.Algorithms
                 for (int i = 0; i < groupSize; i++)
                 {
                     decimal newAro = player.Games > 0 ?  
-                        ((decimal)player.Scalps - ( player.Big - (player.Games - player.Big) - player.GamesPaused) * 50.00m) / player.Games : 
+                        (player.Scalps - ( player.Big - (player.Games - player.Big) - player.GamesPaused) * 50.00m) / player.Games : 
                         1000000000;
                     
                     if (newAro < minAro || (newAro == minAro && player.Rank < minRank) || 
@@ -110,7 +110,7 @@ namespace Algorithm.Algorithms
                 for (int i = 0; i < groupSize; i++)
                 {
                     decimal newAro = player.Games > 0 ? 
-                        ((decimal)player.Scalps - ( player.Big - (player.Games - player.Big) - player.GamesPaused) * 50.00m) / player.Games : 
+                        (player.Scalps - ( player.Big - (player.Games - player.Big) - player.GamesPaused) * 50.00m) / player.Games : 
                         1000000000;
 
                     if (player.Rank > minRank || (player.Rank == minRank && newAro > minAro) ||

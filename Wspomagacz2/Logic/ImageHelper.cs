@@ -14,9 +14,9 @@ namespace Wspomagacz2.Logic
 				decimal dw = (decimal)image.Width / width;
 				decimal dh = (decimal)image.Height / height;
 				if (dw > dh)
-					height = decimal.ToInt32((decimal)image.Height / dw);
+					height = decimal.ToInt32(image.Height / dw);
 				if (dh > dw)
-					width = decimal.ToInt32((decimal)image.Width / dh);
+					width = decimal.ToInt32(image.Width / dh);
 			}
 			Rectangle destRect = new Rectangle(0, 0, width, height);
 			Bitmap destImage = new Bitmap(width, height);

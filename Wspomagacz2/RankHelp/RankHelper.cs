@@ -168,7 +168,7 @@ namespace Wspomagacz2.RankHelp
                     var player = new RankPlayer(reader);
                     if (baseRank == player.BaseRank)
                     {
-                        player.ComputedRank = RoundingLogic.RoundRank((decimal)player.Scalps / (decimal)player.Games) - corrFactor;
+                        player.ComputedRank = RoundingLogic.RoundRank((decimal)player.Scalps / player.Games) - corrFactor;
                         yield return player;
                     }
                     else
@@ -280,7 +280,6 @@ where tp.LTOURNAMENTREF = {0} and tp.LPLAYERREF in (select LPLAYERREF from playe
             Finished = false;
             Games = (int)reader["NGRY"];
             Scalps = (int)reader["NSKALPY"];
-            Finished = false;
         }
 
         public static string GetPlayersQuery(DateTime rankDay)
@@ -380,7 +379,7 @@ where tp.LTOURNAMENTREF = {0} and tp.LPLAYERREF in (select LPLAYERREF from playe
                 Scalps += (MinRankGames - Games) * 100;
                 Games = MinRankGames;
             }
-            ComputedRank = RoundingLogic.RoundRank((decimal)Scalps / (decimal)Games);
+            ComputedRank = RoundingLogic.RoundRank((decimal)Scalps / Games);
             if (ComputedRank < 100)
             {
                 ComputedRank = 100;
@@ -393,7 +392,7 @@ where tp.LTOURNAMENTREF = {0} and tp.LPLAYERREF in (select LPLAYERREF from playe
 
             if (Games > 0)
             {
-                ComputedRank = RoundingLogic.RoundRank((decimal)Scalps / (decimal)Games) + COMP_CORR;
+                ComputedRank = RoundingLogic.RoundRank((decimal)Scalps / Games) + COMP_CORR;
             }
             else
             {

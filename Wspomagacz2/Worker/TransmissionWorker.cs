@@ -109,7 +109,7 @@ namespace Wspomagacz2.Worker
             short system;
 
             isLive = _state.IsLive(_databaseTourId, out system);
-            if (_programOnly & isLive && system != 1)
+            if (_programOnly && isLive && system != 1)
             {
                 return false; // transmisja live nie przez Wspomagacza
             }

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Wspomagacz2.Tests
 {
-    /// <summary>Jobs that talk to Garrivik, run against its stand-in (stubs/garrivik, tournament 1201).</summary>
+    /// <summary>Transmission, comments and photos, run against the Garrivik stand-in (stubs/garrivik, tournament 1201).</summary>
     public class GarrivikTests
     {
         const int TourId = 1201;

@@ -101,7 +101,7 @@ namespace Wspomagacz2.Logic.HhExport
 			decimal average = 0;
 			if (sumCount > 0)
 			{
-				average = (decimal) sumSkalp/(decimal) sumCount;
+				average = (decimal) sumSkalp/sumCount;
 				average = RoundingLogic.RoundRank(average);
 			}
 

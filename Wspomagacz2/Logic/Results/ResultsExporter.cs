@@ -47,7 +47,6 @@ namespace Wspomagacz2.Logic.Results
 				String.Format("select count(*) from game g where g.LTOURNAMENTREF = {0} and g.LROUNDREF = (select r.LROUNDREF from round r where r.LTOURNAMENTREF = {1} and r.nlp = {2}) and " +
 					" g.LTOURPLAYERREF2 <> 0", tourId, tourId, round);
 
-			int resultsNoV;
 			using (OdbcConnection cn = new OdbcConnection(ConfigurationReaderWriter.GetConnectionString()))
 			{
 				cn.Open();
@@ -59,10 +58,9 @@ namespace Wspomagacz2.Logic.Results
 				}
 				using (OdbcCommand cmd = new OdbcCommand(query, cn))
 				{
-					resultsNoV = Convert.ToInt32(cmd.ExecuteScalar());
+					resultsNo = Convert.ToInt32(cmd.ExecuteScalar());
 				}
 			} 
-			resultsNo = resultsNoV;
 			return resultsAll == resultsNo;
 		}
 
