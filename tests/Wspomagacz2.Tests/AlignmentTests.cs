@@ -6,28 +6,26 @@ namespace Wspomagacz2.Tests
 {
     public class AlignmentTests
     {
-        const int T2 = SampleDatabase.T2;
-
         [Fact]
         public void LatePlayersGetThePointsOfThePlaceTheyAreGiven()
         {
             SampleDatabase.Reload();
-            Assert.True(AlignmentHelper.VerifyAlignment(T2));
+            Assert.True(AlignmentHelper.VerifyAlignment(SampleDatabase.PucharJesieni));
 
-            var players = AlignmentHelper.GetAlignmentPlayers(T2);
-            int playerCount = AlignmentHelper.GetPlayersCount(T2);
-            int playerCount100 = AlignmentHelper.GetPlayers100Count(T2);
-            int roundNo = AlignmentHelper.GetPlayedRoundsNo(T2);
+            var players = AlignmentHelper.GetAlignmentPlayers(SampleDatabase.PucharJesieni);
+            int playerCount = AlignmentHelper.GetPlayersCount(SampleDatabase.PucharJesieni);
+            int playerCount100 = AlignmentHelper.GetPlayers100Count(SampleDatabase.PucharJesieni);
+            int roundNo = AlignmentHelper.GetPlayedRoundsNo(SampleDatabase.PucharJesieni);
             string log = AlignmentHelper.InitLog();
             foreach (var player in players)
             {
-                int plays = AlignmentHelper.GetLastPlayedRound(T2, player.Reference);
+                int plays = AlignmentHelper.GetLastPlayedRound(SampleDatabase.PucharJesieni, player.Reference);
                 int oldPlace = plays > 0 ? 5 : 0; // the place given in the Wyrównania dialog
-                int startPlace = player.Rank > 100 ? AlignmentHelper.FindStartPlace(T2, player.Rank, player.Reference) : AlignmentHelper.FindStartPlaceFor100(playerCount, playerCount100);
+                int startPlace = player.Rank > 100 ? AlignmentHelper.FindStartPlace(SampleDatabase.PucharJesieni, player.Rank, player.Reference) : AlignmentHelper.FindStartPlaceFor100(playerCount, playerCount100);
                 int place = AlignmentHelper.FindPlace(oldPlace, startPlace, plays, roundNo - plays);
-                AlignmentHelper.SetAlignment(T2, place, player);
+                AlignmentHelper.SetAlignment(SampleDatabase.PucharJesieni, place, player);
                 log += AlignmentHelper.GetLog(place, player);
-                AlignmentHelper.SaveAlignment(T2, player);
+                AlignmentHelper.SaveAlignment(SampleDatabase.PucharJesieni, player);
             }
 
             Assert.Equal(new[] { "Zieliński", "Pawłowski" }, players.Select(p => p.Surname));
@@ -42,14 +40,14 @@ namespace Wspomagacz2.Tests
         {
             SampleDatabase.Reload();
 
-            var border = AlignmentHelper.GetAlignmentBorderPlayer(T2, 3);
+            var border = AlignmentHelper.GetAlignmentBorderPlayer(SampleDatabase.PucharJesieni, 3);
             decimal big = border.Big - 2;
             int small = border.Small - 400;
-            foreach (var player in AlignmentHelper.GetAlignmentResetPlayers(T2, big, small))
+            foreach (var player in AlignmentHelper.GetAlignmentResetPlayers(SampleDatabase.PucharJesieni, big, small))
             {
                 if (AlignmentHelper.ResetAlignment(player, big, small))
                 {
-                    AlignmentHelper.SaveAlignment(T2, player);
+                    AlignmentHelper.SaveAlignment(SampleDatabase.PucharJesieni, player);
                 }
             }
 
@@ -63,12 +61,12 @@ namespace Wspomagacz2.Tests
         {
             SampleDatabase.Reload();
 
-            foreach (var player in AlignmentHelper.GetAlignmentResetPlayers(T2, AlignmentHelper.GetPlayersCount(T2)))
+            foreach (var player in AlignmentHelper.GetAlignmentResetPlayers(SampleDatabase.PucharJesieni, AlignmentHelper.GetPlayersCount(SampleDatabase.PucharJesieni)))
             {
                 AlignmentHelper.ResetAlignment(player, false);
-                AlignmentHelper.SaveAlignment(T2, player);
+                AlignmentHelper.SaveAlignment(SampleDatabase.PucharJesieni, player);
             }
-            string activated = AlignmentHelper.ActivatePlayers(T2);
+            string activated = AlignmentHelper.ActivatePlayers(SampleDatabase.PucharJesieni);
 
             Assert.Equal("0.0 670 0.0 0", TourPlayer(24));
             Assert.Equal("0.0 610 0.0 0", TourPlayer(25));
@@ -81,10 +79,10 @@ namespace Wspomagacz2.Tests
         {
             SampleDatabase.Reload();
 
-            Assert.False(AlignmentHelper.VerifyAlignment(SampleDatabase.T1));
+            Assert.False(AlignmentHelper.VerifyAlignment(SampleDatabase.Mikolajkowy));
             Assert.False(AlignmentHelper.VerifyAlignment(6));
             SampleDatabase.Execute(new[] { "update ROUND set BZAKONCZONA=3 where LROUNDREF=34" });
-            Assert.False(AlignmentHelper.VerifyAlignment(SampleDatabase.T1));
+            Assert.False(AlignmentHelper.VerifyAlignment(SampleDatabase.Mikolajkowy));
         }
 
         [Fact]
@@ -100,7 +98,7 @@ namespace Wspomagacz2.Tests
         public void OnlyNegativeAlignmentsAreResetAndNoneAboveTheBorder()
         {
             SampleDatabase.Reload();
-            var player = AlignmentHelper.GetAlignmentResetPlayers(T2, 11)[0];
+            var player = AlignmentHelper.GetAlignmentResetPlayers(SampleDatabase.PucharJesieni, 11)[0];
             player.AlignmentBig = 1;
             player.AlignmentSmall = -50;
             AlignmentHelper.ResetAlignment(player, true);

@@ -14,9 +14,9 @@ namespace Wspomagacz2.Tests
         {
             SampleDatabase.Reload();
 
-            string name = DbLogic.GetTourNameAndCity(SampleDatabase.T2, out string city);
-            string results = ClassificationExporter.GetFinalClassification(SampleDatabase.T2);
-            string round1 = ResultsExporter.GetFinalResults(SampleDatabase.T2, 1);
+            string name = DbLogic.GetTourNameAndCity(SampleDatabase.PucharJesieni, out string city);
+            string results = ClassificationExporter.GetFinalClassification(SampleDatabase.PucharJesieni);
+            string round1 = ResultsExporter.GetFinalResults(SampleDatabase.PucharJesieni, 1);
 
             Assert.Equal(("Puchar Jesieni", "Kraków"), (name, city));
             Assert.StartsWith("Lp. Imię            Nazwisko             Miasto               Ranking  Duże pkt Małe pkt Skalpy   Różn. MP", results);
@@ -24,7 +24,7 @@ namespace Wspomagacz2.Tests
             Assert.Contains("   4 Michał         Zieliński            - Marek          Mazur                 400: 400", round1);
 
             SampleDatabase.Execute(new[] { "delete from TOUR_PLAYER where LTOURPLAYERREF=0" });
-            Assert.Contains("   5 Marek          Mazur                -                                      300:   0", ResultsExporter.GetFinalResults(SampleDatabase.T1, 1));
+            Assert.Contains("   5 Marek          Mazur                -                                      300:   0", ResultsExporter.GetFinalResults(SampleDatabase.Mikolajkowy, 1));
         }
 
         [Fact]
@@ -32,7 +32,7 @@ namespace Wspomagacz2.Tests
         {
             SampleDatabase.Reload();
 
-            string hh = HhExporter.GetHh(SampleDatabase.T2) + HhExporter.GetHh(SampleDatabase.T1);
+            string hh = HhExporter.GetHh(SampleDatabase.PucharJesieni) + HhExporter.GetHh(SampleDatabase.Mikolajkowy);
 
             Assert.Contains("    1     4 Marek          Mazur                 103.00 =  400: 400  103", hh);
             Assert.Contains("    3     3 Krzysztof      Kozłowski             110.00 +  450: 320  160", hh);

@@ -49,16 +49,16 @@ namespace Wspomagacz2.Tests
             GlobalState state = null;
             background.ProgressChanged += (s, e) => { state = (GlobalState)e.UserState; background.CancelAsync(); };
 
-            new TransmissionWorker(background, TourId, Password, 7, SampleDatabase.T1, false).DoWork();
+            new TransmissionWorker(background, TourId, Password, 7, SampleDatabase.Mikolajkowy, false).DoWork();
 
             string info = string.Empty;
             GarrivikServiceClient.CheckTour(Password, TourId, ref info);
             Assert.True(state.Error == "", state.Error);
             Assert.StartsWith("110110111000", info);
-            Assert.Equal(ResultsExporter.GetFinalResults(SampleDatabase.T1, 2), Stored(2, "WYNIKI"));
+            Assert.Equal(ResultsExporter.GetFinalResults(SampleDatabase.Mikolajkowy, 2), Stored(2, "WYNIKI"));
             Assert.StartsWith("WYNIKI NA ŻYWO:", Stored(3, "WYNIKI"));
             Assert.StartsWith("KLASYFIKACJA NA ŻYWO:", Stored(3, "KLASYFIKACJA"));
-            Assert.Equal(Stored(3, "ROZSTAWIENIE"), ResultsExporter.GetDraw(SampleDatabase.T1, 3));
+            Assert.Equal(Stored(3, "ROZSTAWIENIE"), ResultsExporter.GetDraw(SampleDatabase.Mikolajkowy, 3));
             Assert.Equal(" (0/4)", state.GetFileState(3, FILE_TYPE.RESULT).GetLiveProgress());
             Assert.False(state.GetFileState(1, FILE_TYPE.CLASSIFICATION).IsNone());
             Assert.True(File.Exists(FileLogic.GetFullFileName("wyniki/" + DateTime.Today.Year + "/" + TourId, FILE_TYPE.DRAW, 3)));

@@ -45,8 +45,8 @@ namespace Wspomagacz2.Tests
             SampleDatabase.Reload();
             Recount(RankWorker.RecountOption.ALL);
 
-            string log = RankHelper.GetRepairLog(SampleDatabase.T1);
-            RankHelper.RepairRanks(SampleDatabase.T1);
+            string log = RankHelper.GetRepairLog(SampleDatabase.Mikolajkowy);
+            RankHelper.RepairRanks(SampleDatabase.Mikolajkowy);
 
             Assert.Contains("Marek Mazur: ranking 101.07", log);
             Assert.DoesNotContain("Kowalska", log);

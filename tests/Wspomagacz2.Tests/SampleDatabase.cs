@@ -12,7 +12,7 @@ namespace Wspomagacz2.Tests
     /// <summary>Loads the database stand-in's sample data anew, for tests that change it.</summary>
     public static class SampleDatabase
     {
-        public const int T1 = 4, T2 = 3, T3 = 5;
+        public const int Mikolajkowy = 4, PucharJesieni = 3, GrandPrixGdanska = 5;
 
         public static void Reload()
         {

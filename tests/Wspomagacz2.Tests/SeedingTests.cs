@@ -15,7 +15,7 @@ namespace Wspomagacz2.Tests
         public void SwissReseedsTheNewestRoundWithoutRematchesAndShowsTheSavedDraw()
         {
             SampleDatabase.Reload();
-            var tour = new Tour(SampleDatabase.T1);
+            var tour = new Tour(SampleDatabase.Mikolajkowy);
 
             Assert.True(tour.LoadTour(out List<TourPlayer> players, out int roundRef, out int roundNo, out ERROR error));
             List<Game> seed = new Swiss(players).Seed(roundNo == 1);
@@ -26,7 +26,7 @@ namespace Wspomagacz2.Tests
             Assert.Single(saved, g => g.Player2 == 0);
             var earlier = Games(32).Concat(Games(33)).Select(g => Pair(g.Player1, g.Player2)).ToList();
             Assert.DoesNotContain(saved, g => earlier.Contains(Pair(g.Player1, g.Player2)));
-            string draw = ResultsExporter.GetDraw(SampleDatabase.T1, DbLogic.GetCurrentRound(SampleDatabase.T1));
+            string draw = ResultsExporter.GetDraw(SampleDatabase.Mikolajkowy, DbLogic.GetCurrentRound(SampleDatabase.Mikolajkowy));
             Assert.Equal(saved.Count + 1, draw.Split('\n').Count(l => l.Trim().Length > 0));
         }
 
@@ -44,10 +44,10 @@ namespace Wspomagacz2.Tests
         public void ByeGoesToTheLowestPlacedWithoutAByeAndToADebutOnlyWhenAllAreDebuts()
         {
             SampleDatabase.Reload();
-            new Tour(SampleDatabase.T1).LoadTour(out List<TourPlayer> later, out int roundRef, out int roundNo, out ERROR error);
+            new Tour(SampleDatabase.Mikolajkowy).LoadTour(out List<TourPlayer> later, out int roundRef, out int roundNo, out ERROR error);
             Assert.Equal("Nowak", Surname(ByePlayer(new Swiss(later).Seed(roundNo == 1))));
 
-            new Tour(SampleDatabase.T3).LoadTour(out List<TourPlayer> first, out roundRef, out roundNo, out error);
+            new Tour(SampleDatabase.GrandPrixGdanska).LoadTour(out List<TourPlayer> first, out roundRef, out roundNo, out error);
             Assert.Equal("Lewandowska", Surname(ByePlayer(new Swiss(first).Seed(roundNo == 1))));
 
             var debuts = new Scenario((0, 0, 0), (0, 0, 0), (0, 0, 0)).Load(out roundNo);
@@ -66,7 +66,7 @@ namespace Wspomagacz2.Tests
 
             for (int i = 0; i < 10; i++)
             {
-                new Tour(SampleDatabase.T3).LoadTour(out List<TourPlayer> players, out int roundRef, out int roundNo, out ERROR error);
+                new Tour(SampleDatabase.GrandPrixGdanska).LoadTour(out List<TourPlayer> players, out int roundRef, out int roundNo, out ERROR error);
                 Assert.Equal("Lewandowska", Surname(ByePlayer(new Swiss(players).Seed(roundNo == 1))));
             }
         }
@@ -122,14 +122,14 @@ namespace Wspomagacz2.Tests
         {
             SampleDatabase.Reload();
 
-            new Tour(SampleDatabase.T1).LoadTour(out List<TourPlayer> players, out int roundRef, out int roundNo, out ERROR error);
+            new Tour(SampleDatabase.Mikolajkowy).LoadTour(out List<TourPlayer> players, out int roundRef, out int roundNo, out ERROR error);
 
             TourPlayer bye = players.Single(p => p.Reference == 35);
             Assert.Equal((1.0m, 731, -139), (bye.Big, bye.Small, bye.Difference));
             Assert.Equal((34, 3), (roundRef, roundNo));
 
             SampleDatabase.Execute(new[] { "update TOUR_PLAYER set BAKTYWNY=0 where LTOURPLAYERREF=35" });
-            new Tour(SampleDatabase.T1).LoadTour(out players, out roundRef, out roundNo, out error);
+            new Tour(SampleDatabase.Mikolajkowy).LoadTour(out players, out roundRef, out roundNo, out error);
             Assert.Equal(new[] { 28, 29, 30, 31, 32, 33, 34, 36 }, players.Select(p => p.Reference).OrderBy(r => r));
         }
 
@@ -140,7 +140,7 @@ namespace Wspomagacz2.Tests
 
             Assert.False(new Tour(6).LoadTour(out List<TourPlayer> players, out int roundRef, out int roundNo, out ERROR error));
             Assert.Equal(ERROR.NO_ROUND, error);
-            Assert.False(new Tour(SampleDatabase.T2).LoadTour(out players, out roundRef, out roundNo, out error));
+            Assert.False(new Tour(SampleDatabase.PucharJesieni).LoadTour(out players, out roundRef, out roundNo, out error));
             Assert.Equal(ERROR.RESULTS_FOUND, error);
         }
 

@@ -15,7 +15,7 @@ namespace Wspomagacz2.Tests
 
             Assert.Equal(new[] { "Turniej Noworoczny", "Grand Prix Gdańska", "Turniej Mikołajkowy", "Puchar Jesieni", "Otwarte Mistrzostwa Poznania", "Mistrzostwa Wrocławia" },
                 tours.Values.ToArray());
-            Assert.Equal("Turniej Mikołajkowy", DbLogic.GetTourNameAndRound(SampleDatabase.T1, out int round));
+            Assert.Equal("Turniej Mikołajkowy", DbLogic.GetTourNameAndRound(SampleDatabase.Mikolajkowy, out int round));
             Assert.Equal(3, round);
         }
     }
